@@ -1,0 +1,228 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Net.Mail;
+using System.Net.Mime;
+using System.Windows.Forms;
+using System.ComponentModel;
+using IPISystem;
+
+public class EmailAlarm : IDisposable
+{
+    //Owner
+    public Form m_Owner;
+
+    //File property
+    public string m_EmailAddress;
+    public string m_EmailPassword;
+    public string m_UserName;
+
+    public string m_Host;
+    public int m_Port;
+    public Boolean m_Enabled_SSL = false;
+
+    public string m_Subject;
+    public string m_Body;
+
+    //Add list
+    public List<string> m_List_To = new List<string>();
+    public List<string> m_List_CC = new List<string>();
+    public List<string> m_List_AttachmentsPath = new List<string>();
+
+    //Object property
+    public SmtpClient m_SmtpClient = new SmtpClient();
+    public MailMessage m_MailMessage = new MailMessage();
+
+    public Setting m_Setting;
+
+
+    public EmailAlarm()
+    { 
+        m_EmailAddress = "";
+        m_EmailPassword = "";
+        m_UserName = "";
+        m_Host = "";
+        m_Port = 25;
+        m_Subject = "";
+        m_Body = "";
+    }
+
+    private void dispose()
+    {
+    }
+
+
+
+    public void SetOwner(Form Owner)
+    {
+        m_Owner = Owner;
+    }
+
+    public void SetSetting(Setting DefSetting)
+    {
+        string EmailPassword;
+        string Host;
+        string EmailAddress;
+        int Port;
+        Boolean SSL;
+
+        m_Setting = DefSetting;
+
+        EmailPassword = DefSetting.GetEmailPassword();
+        EmailAddress = DefSetting.GetEmailAddress();
+
+        m_EmailAddress = EmailAddress;
+        m_EmailPassword = EmailPassword;
+
+
+
+        Port = DefSetting.GetHostPort();
+        Host = DefSetting.GetHostName();
+        // The setting stores SSL as an integer; only 1 turns it on.
+        SSL = (DefSetting.GetSSLEnabled() == 1) ? true : false;
+
+        m_Host = Host;
+        m_Port = Port;
+        m_Enabled_SSL = SSL;
+
+        SetParam(DefSetting.GetEmailAddress_SendTo());
+
+    }
+
+    public void SetParam(List<string> List_To)
+    {
+        // Clearing first makes each call replace the recipient list rather than add to it.
+        m_List_To.Clear();
+
+        for (int i = 0; i < List_To.Count; i++)
+        {
+            m_List_To.Add(List_To[i]);
+        }
+
+    }
+
+    public void SetParam(string HostParam, int PortParam, Boolean Enabled_SSL)
+    {
+        m_Host = HostParam;
+        m_Port = PortParam;
+        m_Enabled_SSL = Enabled_SSL;
+    }
+
+    public void SetParam(string HostParam, int PortParam, int Enabled_SSL)
+    {
+        // Only 1 enables SSL; 0, 2 or any other value disables it.
+        Boolean SSL_Enabled = (Enabled_SSL == 1) ? true : false;
+        m_Host = HostParam;
+        m_Port = PortParam;
+        m_Enabled_SSL = SSL_Enabled;
+    }
+
+
+    public void SetParam(string EmailAddress, string EmailPassword)
+    {
+        m_EmailAddress = EmailAddress;
+        m_EmailPassword = EmailPassword;
+    }
+
+
+    public void SendCompletedCallback(object sender, AsyncCompletedEventArgs e)
+    {
+        object[] paramArray;
+        string Message;
+        
+        // UserState must be the string token passed to the send call, or null; any other type
+        // throws an InvalidCastException here.
+        string token = (string)e.UserState;
+        if (e.Cancelled)
+        {
+
+            Message = string.Format("[{0}]: Send Canceled!", token);
+        }
+        Form form;
+        int RvNum;
+        if (e.Error != null)
+        {
+            Message = string.Format("[{0}]: {1}", token, e.Error.ToString());
+            // 102 is passed to the main window as the failure code and 0 as the success code.
+            RvNum = 102;
+        }
+        else
+        {
+            Message = string.Format("[{0}]: Mail Sent Successfully!", token);
+            RvNum = 0;
+
+        }
+
+        if (!Message.Equals(""))
+        {
+            paramArray = new object[2];
+            paramArray[0] = Message;
+            paramArray[1] = RvNum;
+
+            try
+            {
+                form = m_Owner;
+                // The owner must be a MainFrame; a null owner or another form type throws inside
+                // the try, and that send result is not reported.
+                MainFrame mainFrame = (MainFrame)form;
+
+                // BeginInvoke queues the report on the owner's UI thread and returns without
+                // waiting for it to run.
+                form.BeginInvoke(mainFrame.Thread_SendCompleted_MailAlarm, paramArray);
+
+            }
+            catch (Exception ee)
+            {
+                ee.Message.ToString(); ;
+            }
+
+        }
+
+
+    }
+
+
+
+    public void SendCompletedCallback_MailTest(object sender, AsyncCompletedEventArgs e)
+    {
+        string Message;
+        string token = (string)e.UserState;
+
+        if (e.Cancelled)
+        {
+            Message = string.Format("[{0}]: Send Canceled!", token);
+        }
+
+        if (e.Error != null)
+        {
+            Message = string.Format("[{0}]: {1}", token, e.Error.ToString());
+        }
+
+
+        else
+        {
+            Message = string.Format("[{0}]: Mail Sent Successfully!", token);
+        }
+
+
+        if (!Message.Equals(""))
+            MessageBox.Show(Message);
+
+    }
+
+
+    protected virtual void Dispose(bool IsDisposed)
+    {
+        if (IsDisposed)
+        {
+            dispose();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+
+}
