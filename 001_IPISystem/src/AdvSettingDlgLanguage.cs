@@ -1,4 +1,5 @@
 using System;
+using IPISystem;
 
 /// <summary>
 /// Holds every caption and message of the advanced settings dialog for one language at a time. Each

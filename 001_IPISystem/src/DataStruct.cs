@@ -514,6 +514,22 @@ public partial class BaseLineData : IDisposable
         SeparateStrToList(m_Str_Temperature, SeparatorStr, ref m_List_Temperature);
     }
 
+    public void SeparateStrToList(string Str, string SeparatorStr, ref List<int> List)
+    {
+        foreach (string item in Str.Split(new string[] { SeparatorStr }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            List.Add(Convert.ToInt32(item));
+        }
+    }
+
+    public void SeparateStrToList(string Str, string SeparatorStr, ref List<float> List)
+    {
+        foreach (string item in Str.Split(new string[] { SeparatorStr }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            List.Add(Convert.ToSingle(item));
+        }
+    }
+
     /// <summary>
     /// 获取传感点数据
     /// </summary>
@@ -546,8 +562,8 @@ public partial class BaseLineData : IDisposable
                 // X and Y are read as angles in degrees and become sin(angle) × probe length. For
                 // example, 30 degrees on a probe of length 500 gives 250, in the length's unit.
                 // Length and temperature pass through unchanged.
-                temp_x = Convert.ToSingle(Math.Sin(temp_x / 180.0 * Main.PI) * temp_len);
-                temp_y = Convert.ToSingle(Math.Sin(temp_y / 180.0 * Main.PI) * temp_len);
+                temp_x = Convert.ToSingle(Math.Sin(temp_x / 180.0 * Module1.v) * temp_len);
+                temp_y = Convert.ToSingle(Math.Sin(temp_y / 180.0 * Module1.v) * temp_len);
             }
             sensorData.m_List_SensorID.Add(m_List_SensorID[i]);
             sensorData.m_List_Length.Add(m_List_Length[i]);

@@ -1,4 +1,5 @@
 using System;
+using IPISystem;
 
 /// <summary>
 /// Interface text for the device settings dialog: one public string per label, button, group box

@@ -1,4 +1,5 @@
 using System;
+using IPISystem;
 
 public class GraphControlLanguage
 {

@@ -1,4 +1,5 @@
 using System;
+using IPISystem;
 
 /// <summary>
 /// Interface text for the parameter configuration dialog. Only LoadChinese or LoadEnglish fill the

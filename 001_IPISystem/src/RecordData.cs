@@ -161,8 +161,10 @@ public class RecordData : IDisposable
         if (!name.Equals(fi.Name))//切换文件存储位置
         {
             DirectoryInfo dirPath = fi.Directory;
+            CommitDataBase();
             m_realdb.Close();
             m_realdb.Open(dirPath.FullName, name);
+            trans = m_realdb.GetDB().BeginTransaction();
         }
         SQLiteConnection conn = m_realdb.GetDB();
         using (SQLiteCommand command1 = new SQLiteCommand(conn))
@@ -194,6 +196,19 @@ public class RecordData : IDisposable
             // The id is the rowid of the insert just made on this connection, cast to int.
             return (int)conn.LastInsertRowId;
         }
+    }
+
+    /// <summary>
+    /// Commits the rows added since the last commit and begins the next transaction.
+    /// </summary>
+    public void CommitDataBase()
+    {
+        if (m_IsLocked_DataBase || trans == null)
+        {
+            return;
+        }
+        trans.Commit();
+        trans = m_realdb.GetDB().BeginTransaction();
     }
 
     public void SetDBPath(string FullPath)
@@ -301,6 +316,8 @@ public class Crc32Item : IDisposable
         return ~crc;
     }
 }
+
+public enum AngleDirection { X, Y }
 
 public class AngleData : IDisposable
 {

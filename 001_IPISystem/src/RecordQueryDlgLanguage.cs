@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using IPISystem;
 
 /// <summary>
 /// Interface text for the record query dialog, including the table column headers and the export

@@ -497,6 +497,59 @@ public partial class ResultData : IDisposable
         }
     }
 
+    /// <summary>
+    /// Displacement against the offsets of the group at BaseLineIndex in m_List_Offset.
+    /// </summary>
+    public void CaculateDisplacement_New(int BaseLineIndex)
+    {
+        this.CaculateDisplacement_New(this.m_List_Offset[BaseLineIndex]);
+    }
+
+    /// <summary>
+    /// Displacement against a stored baseline; GetSensorData already turns its angles into offsets.
+    /// </summary>
+    public void CaculateDisplacement_New(BaseLineData BaseLineItem)
+    {
+        this.CaculateDisplacement_New(BaseLineItem.GetSensorData());
+    }
+
+    /// <summary>
+    /// Each offset minus the reference offset of the same sensor ID. A reading that is a sentinel,
+    /// or whose ID has no reference or a sentinel reference, keeps the sentinel values.
+    /// </summary>
+    private void CaculateDisplacement_New(SensorData Reference)
+    {
+        this.m_List_Displacement.Clear();
+        for (int index1 = 0; index1 < this.m_List_Offset.Count; index1++)
+        {
+            SensorData sensorData = new SensorData();
+            sensorData.CopyData(this.m_List_Offset[index1]);
+            for (int index2 = 0; index2 < sensorData.m_List_SensorID.Count; index2++)
+            {
+                int refIndex = Reference.m_List_SensorID.IndexOf(sensorData.m_List_SensorID[index2]);
+                if (IsSentinel(sensorData.m_List_Data_X[index2], sensorData.m_List_Data_Y[index2], sensorData.m_List_Temperature[index2])
+                    || refIndex < 0
+                    || IsSentinel(Reference.m_List_Data_X[refIndex], Reference.m_List_Data_Y[refIndex], Reference.m_List_Temperature[refIndex]))
+                {
+                    sensorData.m_List_Data_X[index2] = Convert.ToSingle(88.888);
+                    sensorData.m_List_Data_Y[index2] = Convert.ToSingle(88.888);
+                    sensorData.m_List_Temperature[index2] = Convert.ToSingle(88);
+                }
+                else
+                {
+                    sensorData.m_List_Data_X[index2] -= Reference.m_List_Data_X[refIndex];
+                    sensorData.m_List_Data_Y[index2] -= Reference.m_List_Data_Y[refIndex];
+                }
+            }
+            this.m_List_Displacement.Add(sensorData);
+        }
+    }
+
+    private static bool IsSentinel(float X, float Y, float T)
+    {
+        return X == Convert.ToSingle(88.888) && Y == Convert.ToSingle(88.888) && T == Convert.ToSingle(88);
+    }
+
     public void CaculateOffsetAll_New(int CalculationOrder)
     {
         // X and Y restart at zero for each group, so sums never carry over from one

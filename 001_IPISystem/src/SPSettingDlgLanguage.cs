@@ -1,4 +1,5 @@
 using System;
+using IPISystem;
 
 //*串口设置
 public class SPSettingDlgLanguage

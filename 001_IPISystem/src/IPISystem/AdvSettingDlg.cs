@@ -43,12 +43,11 @@ namespace IPISystem
             // m_LanguageType to -1, so the first call always applies them.
             if (m_LanguageType != LanguageType)
             {
-                m_LanguageType = LanguageType;  //0=繁体中文 1=简体中文 2=English
+                m_LanguageType = LanguageType;  //0=English 1=Chinese
                 m_SystemLanguage = new SystemLanguage(LanguageType);
-                // Only 0 selects traditional Chinese here; any other value, 2 included, selects
-                // the simplified Chinese type for buttons and message boxes.
-                m_SystemLanguage.m_LanguageType = LanguageType != 0 ? global::IPISystem.LanguageType.Language_SimpleChinese : global::IPISystem.LanguageType.Language_TraditionalChinese;//控制按钮及消息提示框
-                m_SystemLanguage.SetLanguageType(LanguageType != 0 ? global::IPISystem.LanguageType.Language_SimpleChinese : global::IPISystem.LanguageType.Language_TraditionalChinese);//控制UI
+                // 0 selects English; any other value selects Chinese, as in MainFrame.
+                m_SystemLanguage.m_LanguageType = LanguageType != 0 ? global::IPISystem.LanguageType.Chinese : global::IPISystem.LanguageType.English;//控制按钮及消息提示框
+                m_SystemLanguage.SetLanguageType(LanguageType != 0 ? global::IPISystem.LanguageType.Chinese : global::IPISystem.LanguageType.English);//控制UI
 
                 this.Text = m_SystemLanguage.m_AdvSettingDlgLanguage.m_Title;
 

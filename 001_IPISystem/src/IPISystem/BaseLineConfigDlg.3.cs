@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Media;
 
-using GALRALIX.DBL;
-using GALRALIX.UTI;
 
 using System.Data.OleDb;
 using System.Data.SQLite;

@@ -8,7 +8,7 @@ namespace IPISystem {
         protected override void Dispose(bool e) {
             if(e) {
                 try {
-                    this.ReleaseDialogResources();
+                    this.DisposeComponents();
                 }
                 finally {
                     base.Dispose(true);

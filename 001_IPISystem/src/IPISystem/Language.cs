@@ -3,6 +3,8 @@ using System.Collections.Generic;
 
 namespace IPISystem
 {
+    public enum LanguageType { English = 0, Chinese = 1, ENGLISH = 0, CHINESE = 1, EnUS = 0, ZhTw = 1, China = 1, Language_English = 0, Language_Chinese = 1, LanguageType_English = 0, LanguageType_Chinese = 1, Language_SimpleChinese = 1, Language_TraditionalChinese = 1 }
+
     /// <summary>
     /// 数据分析对话框语言
     /// </summary>

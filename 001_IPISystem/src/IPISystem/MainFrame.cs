@@ -11,6 +11,25 @@ using System.Data.SQLite;
 
 namespace IPISystem
 {
+    public delegate void Event_SerialThread_DataRecieved(string PortName, string DataStr, byte[] ArrayData);
+    public delegate void Event_SerialThread_DataSend_Str(string PortName, string DataStr);
+    public delegate void Event_SerialThread_StatusChanged(string PortName, bool ThreadStatus);
+    public delegate void Event_SerialThread_ComError(string MsgStr, int ErrorCode);
+    public delegate void Event_TcpListenerThread_DataRecieved(TcpClient Client, string DataStr, byte[] ArrayData);
+    public delegate void Event_TcpListenerThread_DataSend(TcpClient Client, string DataStr, byte[] ArrayData);
+    public delegate void Event_TcpListenerThread_ClientUpdate(List<ClientInfor> ListClientInfor, TcpClient Client, int UpdateCode);
+    public delegate void Event_TcpListenerThread_ErrorMsg(TcpClient Client, string MsgStr);
+    public delegate void Event_TcpListenerThread_ErrorMsgFromClientName(string ClientName, string MsgStr);
+    public delegate void Event_DtuSetting_SettingCMD(string DtuName, string CMDStr, string DataStr);
+    public delegate void Event_DtuSetting_RefreshCollectorList(int ComType);
+    public delegate void Event_ParamConfigDlg_SettingCMD(string DtuName, string CMDStr, string DataStr);
+    public delegate void Event_ParamConfigDlg_ClientUpdate(string MsgStr, int ComType);
+    public delegate void Event_SendCompleted_MailAlarm(string MsgStr, int ErrorCode);
+    public delegate void Event_BaseLine_Add(BaseLineData BaseLineItem, string ControlTitle, string MsgStr);
+    public delegate void Event_BaseLine_Update(string MsgStr);
+
+    public enum ClientListUpdateCode { eUpdateClientAdd, eUpdateClientRemove, eUpdateClear }
+
     public partial class MainFrame : Form
     {
         #region 定义数据
@@ -412,7 +431,7 @@ namespace IPISystem
                 item.m_Data_AsDefault = reader.GetInt32(reader.GetOrdinal("AsDefault"));
                 item.m_IsDefault = (item.m_Data_AsDefault != 0);
                 item.m_Remark = reader.GetString(reader.GetOrdinal("Remark"));
-                item.LoadDataFromStr("@Necly@");
+                item.LoadDataFromStr("@Galralix@");
                 if (item.m_IsDefault)
                 {
                     m_List_BaseLine.Add(item);

@@ -17,11 +17,7 @@ namespace IPISystem
   using System.Diagnostics.CodeAnalysis;
   using System.Windows.Forms;
   using System.Threading;
-  using SQLite;
   
-  using LangTW;
-  using CollectorConfig;
-  using Galralix;
 
   public partial class ParamConfigDlg : Form
   {

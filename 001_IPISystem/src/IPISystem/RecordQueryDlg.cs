@@ -289,9 +289,9 @@ namespace IPISystem
                 string sDb = dttemp.ToString("yyyy-MM") + ".db";
 
                 //SQLite
-                Database tempDatabase = new Database(DataSource.SQLite);
+                Database tempDatabase = new Database(DataSource.ReportData);
                 tempDatabase.Open(m_Setting.GetSaveDataDir(), sDb);
-                RecordData tempRecordData = new RecordData(tempDatabase, (int)DataSource.SQLite);
+                RecordData tempRecordData = new RecordData(tempDatabase, (int)DataSource.ReportData);
 
                 SQLiteDataReader reader = null;
                 try
