@@ -68,7 +68,6 @@ public class BaseLineData_SQL : IDisposable
 			}
 		}
 		
-		cmd.Dispose();
 		return b;
 	}
 
