@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Text;
 
 namespace IxroLio
 {
@@ -18,6 +19,8 @@ namespace IxroLio
         DT_Date = 1
     }
 
+    public enum IxroLio_DataSource { }
+
     public partial class IxroLio_API : IDisposable
     {
         private static string EscapeSqlText(string Value)
@@ -31,6 +34,15 @@ namespace IxroLio
             if (Value != null && long.TryParse(Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out Number))
                 return Number.ToString(CultureInfo.InvariantCulture);
             return "'" + EscapeSqlText(Value) + "'";
+        }
+
+        //Numeric(18,n)列的数值文本(不随区域设置变化)，无法解析时为0
+        public string GetDoubleFromStr(string Value)
+        {
+            double Number;
+            if (Value != null && double.TryParse(Value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out Number))
+                return Number.ToString(CultureInfo.InvariantCulture);
+            return "0";
         }
 
         public string GetSQLStr_SetValue(string ColName, IxroLio_DataType ColType, string ColDataStr)
@@ -420,6 +432,68 @@ namespace IxroLio
                 while (Index < ColCount)
                 {
                     Temp[Index] = new string(CCA[Index]);
+                    Index++;
+                }
+                return Temp;
+            }
+            catch (Exception ex)
+            {
+                m_Galralix_LastError = ex.Message.ToString();
+            }
+            return Temp;
+        }
+
+        public unsafe string CC2SAlt(char* CC) { return gf(CC); }
+
+        public unsafe string CharPtrToString(char* CC) { return CC2S(CC); }
+
+        public unsafe string CC2Str(char* CC) { return CC2S(CC); }
+
+        public unsafe string CC2S_Raw(char* CC)
+        {
+            return new string(CC);
+        }
+
+        //以0结尾的字节串(本地char*)按指定编码转换
+        private unsafe string BytePtrToString(char* CC, Encoding EncodingParam)
+        {
+            string Temp = "";
+            try
+            {
+                if (CC == null)
+                    return Temp;
+                byte* Bytes = (byte*)CC;
+                int Length = 0;
+                while (Bytes[Length] != 0)
+                    Length++;
+                Temp = EncodingParam.GetString(Bytes, Length);
+                return Temp;
+            }
+            catch (Exception ex)
+            {
+                m_Galralix_LastError = ex.Message.ToString();
+            }
+            return Temp;
+        }
+
+        //GBK(cp936)字节串
+        public unsafe string GBK2S(char* CC) { return BytePtrToString(CC, Encoding.GetEncoding(936)); }
+
+        //ANSI多字节字节串
+        public unsafe string MB2S(char* CC) { return BytePtrToString(CC, Encoding.Default); }
+
+        //UTF-8字节串
+        public unsafe string UTF8HexToString(char* CC) { return BytePtrToString(CC, Encoding.UTF8); }
+
+        public unsafe String[] MBA2AS(Int32 ColCount, char** CCA)
+        {
+            String[] Temp = new String[ColCount];
+            try
+            {
+                Int32 Index = 0;
+                while (Index < ColCount)
+                {
+                    Temp[Index] = MB2S(CCA[Index]);
                     Index++;
                 }
                 return Temp;

@@ -1095,49 +1095,6 @@ namespace IxroLio
         /// <param name="ColType">字段类型</param>
         /// <param name="ColDataStr">值</param>
         /// <returns>是/否</returns>
-        public bool DeleteData(
-            string TableName,
-            string ColName,
-            IxroLio_DataType ColType,
-            string ColDataStr
-            )
-        {
-            try
-            {
-                if (TableName.Trim() == "")
-                {
-                    m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
-                    return false;
-                }
-
-                //判定表是否存在
-                if (IsSQLTable_Exist(TableName))
-                {
-                    //生成基于SQL基本语法的语句
-                    string SQLStr;
-                    SQLStr = string.Format("DELETE FROM [{0}] ", TableName);
-                    SQLStr = SQLStr + GetSQLStr_Delete(ColName, ColType, ColDataStr);
-
-                    //设定SQL删除数据命令 
-                    SqlCommand SQLComm = new SqlCommand();
-                    SQLComm.Connection = m_Galralix_SqlConnection;
-                    SQLComm.CommandText = SQLStr;
-                    SQLComm.ExecuteNonQuery();
-                    return true;
-                }
-                else
-                {
-                    m_Galralix_LastError = "The Table Is Not Exist!" + "\r\nTableName:" + TableName;
-                    return false;//表不存在
-                }
-
-            }
-            catch (Exception ex)
-            {
-                m_Galralix_LastError = ex.Message.ToString();
-                return false;
-            }
-        }
 
         #endregion
 
