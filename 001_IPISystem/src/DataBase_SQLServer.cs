@@ -474,6 +474,25 @@ public class DataBase_SQLServer : IDisposable
     }
 
     /// <summary>
+    /// 显示等待窗口(已在显示时不再启动)
+    /// </summary>
+    public void StartShowWaitingDlg()
+    {
+        if (this.m_Necly_PGSLT_API.IsThreadExited())
+        {
+            this.m_Necly_PGSLT_API.StartShow();
+        }
+    }
+
+    /// <summary>
+    /// 关闭等待窗口
+    /// </summary>
+    public void StopShowWaitingDlg()
+    {
+        this.m_Necly_PGSLT_API.StopShow();
+    }
+
+    /// <summary>
     /// 获取上一次执行错误【调用函数返回False时使用】
     /// </summary>
     /// <returns>错误信息</returns>
