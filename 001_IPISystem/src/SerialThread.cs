@@ -401,6 +401,101 @@ public partial class SerialThread : IDisposable {
         return result;
     }
 
+    /// <summary>
+    /// Subscribed to DataReceived in InitSerialPort. Mono never raises that event, so the thread
+    /// procedure calls ReadData_ToParent as well; the lock keeps the two from reading at once.
+    /// </summary>
+    private void DataReceviedHandler(object sender, SerialDataReceivedEventArgs e) {
+        this.ReadData_ToParent();
+    }
+    /// <summary>
+    /// Hands what has arrived to MainFrame, which joins the chunks into frames itself.
+    /// </summary>
+    private void ReadData_ToParent() {
+        lock(this.m_SerialPort) {
+            if(!this.m_SerialPort.IsOpen || this.m_SerialPort.BytesToRead <= 0) {
+                return;
+            }
+            byte[] arrayData = new byte[this.m_SerialPort.BytesToRead];
+            int count = this.m_SerialPort.Read(arrayData, 0, arrayData.Length);
+            if(count < arrayData.Length) {
+                Array.Resize(ref arrayData, count);
+            }
+            string dataStr = new System.Text.UTF8Encoding().GetString(arrayData);
+            try {
+                this.m_Owner.BeginInvoke(((IPISystem.MainFrame)this.m_Owner).Thread_SerialThread_DataRecieved, new object[] { this.m_SerialPort.PortName, dataStr, arrayData });
+            }
+            catch(Exception ex) {
+                this.m_Last_Error = ex.Message.ToString();
+            }
+        }
+    }
+    /// <summary>
+    /// The thread procedure that Run starts. It writes the command SendCMD queued and reads what
+    /// has arrived, every m_ThreadSleepTime ms, until Stop or StopRun clears m_Started.
+    /// </summary>
+    private void SerialPortWrite() {
+        Thread.CurrentThread.IsBackground = true;
+        this.m_Started = true;
+        this.SendStatusChanged_ToParent(true);
+        while(this.m_Started) {
+            try {
+                if(this.m_IsSendCMD) {
+                    if(this.m_DataSendType == 0) {
+                        byte[] arrayCMD = this.m_SendCMD_Hex;
+                        this.m_IsSendCMD = false;
+                        this.m_SerialPort.Write(arrayCMD, 0, arrayCMD.Length);
+                        this.SendDataSend_ToParent(new System.Text.UTF8Encoding().GetString(arrayCMD));
+                    }
+                    else {
+                        string cmdStr = this.m_SendCMD_ASCII;
+                        this.m_IsSendCMD = false;
+                        this.m_SerialPort.Write(cmdStr);
+                        this.SendDataSend_ToParent(cmdStr);
+                    }
+                }
+                this.ReadData_ToParent();
+            }
+            catch(Exception ex) {
+                this.m_Last_Error = ex.Message.ToString();
+                this.SendComError_ToParent(this.m_Last_Error, 1);
+            }
+            Thread.Sleep(this.m_ThreadSleepTime);
+        }
+    }
+    /// <summary>
+    /// TimerCallback of m_TimerDelay: fires when no reply came within m_ReadWaitTime ms after
+    /// the timer was armed.
+    /// </summary>
+    private void OnTimerDelay(object state) {
+        this.m_Last_Error = string.Format("{0}: no reply within {1} ms", this.m_SerialPort.PortName, this.m_ReadWaitTime);
+        this.SendComError_ToParent(this.m_Last_Error, 2);
+    }
+    private void SendStatusChanged_ToParent(bool ThreadStatus) {
+        try {
+            this.m_Owner.BeginInvoke(((IPISystem.MainFrame)this.m_Owner).Thread_SerialThread_StatusChanged, new object[] { this.m_SerialPort.PortName, ThreadStatus });
+        }
+        catch(Exception ex) {
+            this.m_Last_Error = ex.Message.ToString();
+        }
+    }
+    private void SendDataSend_ToParent(string DataStr) {
+        try {
+            this.m_Owner.BeginInvoke(((IPISystem.MainFrame)this.m_Owner).Thread_SerialThread_DataSend_Str, new object[] { this.m_SerialPort.PortName, DataStr });
+        }
+        catch(Exception ex) {
+            this.m_Last_Error = ex.Message.ToString();
+        }
+    }
+    private void SendComError_ToParent(string MsgStr, int ErrorCode) {
+        try {
+            this.m_Owner.BeginInvoke(((IPISystem.MainFrame)this.m_Owner).Thread_SerialThread_ComError, new object[] { MsgStr, ErrorCode });
+        }
+        catch(Exception ex) {
+            this.m_Last_Error = ex.Message.ToString();
+        }
+    }
+
     protected virtual void Dispose(bool e) {
         if(e) {
             this.DisposeManaged();

@@ -675,6 +675,84 @@ namespace IPISystem {
             return str;
         }
         
+        /// <summary>
+        /// Saves the cached reading of the chosen channel in BaseLine.db as the default baseline of
+        /// its collector and channel. An existing baseline of the pair is overwritten only after
+        /// the user agrees. The owner then reloads its baselines.
+        /// </summary>
+        private void OnTS_BtnSaveAsBaseLine(object sender, EventArgs e) {
+            OtherMSGLanguage language = this.m_SystemLanguage.m_OtherMSGLanguage;
+            int channelIndex = this.TS_CbBChannel.SelectedIndex;
+            if (((channelIndex < 0) 
+                        || this.IsFirstCached(channelIndex))) {
+                MessageBox.Show(language.m_Error_BaseLine_NullData, language.m_BaseLine_SaveTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            DTU_Data dataItem = this.Get_DTUData_Original(channelIndex);
+            int count = ((int)(dataItem.m_ListObjectData[1]));
+            string separatorStr = "@Galralix@";
+            BaseLineData baseLineData = new BaseLineData();
+            baseLineData.m_CollectorName = dataItem.m_DtuName;
+            baseLineData.m_ChannelName = this.TS_CbBChannel.SelectedItem.ToString();
+            DateTime recordDate;
+            if (DateTime.TryParse((dataItem.m_DateStr + (" " + dataItem.m_TimeStr)), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out recordDate)) {
+                baseLineData.m_RecordDate = recordDate;
+            }
+            baseLineData.m_TotalCount = count;
+            baseLineData.m_Str_SensorID = this.GetString_FromList(((System.Collections.Generic.List<int>)(dataItem.m_ListObjectData[2])), separatorStr, count, false);
+            baseLineData.m_Str_Length = this.GetString_FromList(((System.Collections.Generic.List<float>)(dataItem.m_ListObjectData[3])), separatorStr, count, 0F);
+            baseLineData.m_Str_DataX = this.GetString_FromList(((System.Collections.Generic.List<float>)(dataItem.m_ListObjectData[4])), separatorStr, count, 0F);
+            baseLineData.m_Str_DataY = this.GetString_FromList(((System.Collections.Generic.List<float>)(dataItem.m_ListObjectData[5])), separatorStr, count, 0F);
+            baseLineData.m_Str_Temperature = this.GetString_FromList(((System.Collections.Generic.List<int>)(dataItem.m_ListObjectData[6])), separatorStr, count, true);
+            baseLineData.m_Data_AsDefault = 1;
+            baseLineData.m_IsDefault = true;
+            baseLineData.LoadDataFromStr(separatorStr);
+
+            Database database = new Database(DataSource.BaseLine);
+            bool isSaved = false;
+            try {
+                database.Open("", "BaseLine.db");
+                BaseLineData_SQL baseLineData_SQL = new BaseLineData_SQL(database, 1);
+                bool isExist = false;
+                System.Data.SQLite.SQLiteDataReader reader = baseLineData_SQL.QueryAll();
+                while (reader.Read()) {
+                    if (((reader.GetString(reader.GetOrdinal("CollectorName")) == baseLineData.m_CollectorName) 
+                                && (reader.GetString(reader.GetOrdinal("ChannelName")) == baseLineData.m_ChannelName))) {
+                        isExist = true;
+                    }
+                }
+                reader.Close();
+                if (isExist) {
+                    if ((MessageBox.Show(language.m_Error_BaseLine_Exist, language.m_BaseLine_SaveTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)) {
+                        database.Close();
+                        return;
+                    }
+                    baseLineData_SQL.UpdateItem(baseLineData);
+                    isSaved = true;
+                }
+                else {
+                    isSaved = (baseLineData_SQL.AddItem(baseLineData) > 0);
+                }
+                database.Close();
+            }
+            catch (Exception) {
+                isSaved = false;
+            }
+
+            if (isSaved) {
+                MessageBox.Show(language.m_Error_BaseLine_SaveOK, language.m_BaseLine_SaveTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                try {
+                    this.m_Owner.BeginInvoke(((MainFrame)(this.m_Owner)).Thread_BaseLine_Update, new object[] {
+                                language.m_Error_BaseLine_SaveOK});
+                }
+                catch (Exception) {
+                }
+            }
+            else {
+                MessageBox.Show(language.m_Error_BaseLine_SaveError, language.m_BaseLine_SaveTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+        
         private void OnTS_BtnClear(object sender, EventArgs e) {
             System.Data.DataTable dataTable = ((System.Data.DataTable)(this.m_BindingSource.DataSource));
             if ((dataTable.Rows.Count >= 1)) {

@@ -2335,6 +2335,358 @@ namespace IPISystem
         }
 
         /// <summary>
+        /// The int overload selects the index when it is in range, otherwise the first item.
+        /// </summary>
+        private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, int SelectedIndex)
+        {
+            int index = SelectedIndex;
+            if (index < 0 || index >= CbBControlItem.Items.Count)
+            {
+                index = 0;
+            }
+            if (CbBControlItem.Items.Count > 0)
+            {
+                CbBControlItem.SelectedIndex = index;
+            }
+        }
+
+        /// <summary>
+        /// Opens the setting files, the month file of readings and the baseline file, then builds
+        /// the lists, threads and modeless dialogs that the handlers use. The order matters:
+        /// LoadSettingParam needs m_SystemLanguage and the lists, and SetupLanguage needs the
+        /// English header texts that InitLvw_AlarmRecord keys the widths on.
+        /// </summary>
+        private void DoInitThreadObject()
+        {
+            m_dbSetting = new Database(DataSource.RealTimeData);
+            m_dbSetting.Open("", "System.db");
+            m_Setting = new Setting(m_dbSetting);
+            m_Setting.LoadFromDb();
+
+            m_dbSetting_PC = new Database(DataSource.Login);
+            m_dbSetting_PC.Open("", "Setting_PC.db");
+            m_Setting_PC = new Setting_PC(m_dbSetting_PC);
+            m_Setting_PC.LoadFromDb();
+
+            m_LanguageType = m_Setting.GetLanguageIndex();
+            m_SystemLanguage = new SystemLanguage(m_LanguageType);
+
+            // The data folder is created when missing. If that fails, a folder under the working
+            // directory is used instead and stored as the new data folder.
+            string saveDataDir = m_Setting.GetSaveDataDir();
+            try
+            {
+                if (!Directory.Exists(saveDataDir))
+                {
+                    Directory.CreateDirectory(saveDataDir);
+                }
+            }
+            catch (Exception)
+            {
+                saveDataDir = Directory.GetCurrentDirectory() + "\\MeasureData";
+                OtherMSGLanguage language = m_SystemLanguage.m_OtherMSGLanguage;
+                MessageBox.Show(language.m_Error_DataSaveDir + saveDataDir, language.m_Error_Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Directory.CreateDirectory(saveDataDir);
+                m_Setting.SetSaveDataDir(saveDataDir);
+            }
+            m_dbRealdata = new Database(DataSource.ReportData);
+            m_dbRealdata.Open(saveDataDir, DateTime.Now.ToString("yyyy-MM") + ".db");
+            m_RecordData = new RecordData(m_dbRealdata);
+
+            m_DB_BaseLine = new Database(DataSource.BaseLine);
+            m_DB_BaseLine.Open("", "BaseLine.db");
+            m_BaseLineData_SQL = new BaseLineData_SQL(m_DB_BaseLine, 1);
+            m_List_BaseLine = new List<BaseLineData>();
+            LoadBaseLineData();
+
+            m_IxroLio_API = new IxroLio.IxroLio_API();
+            m_Necly_PGSLT_API = new Necly_PGSLT.Necly_PGSLT_API();
+            m_DataBase_SQLServer = new DataBase_SQLServer(m_IxroLio_API, m_Necly_PGSLT_API, m_Setting);
+
+            // Only collectors whose enabled flag is 1 are polled, as in OnEvent_ParamConfigDlg_ClientUpdate.
+            m_ListClientName_SP = new List<string>();
+            for (int i = 0; i < m_Setting_PC.GetList_CollectorName().Count; i++)
+            {
+                if (m_Setting_PC.GetList_Enabled()[i] == 1)
+                {
+                    m_ListClientName_SP.Add(m_Setting_PC.GetList_CollectorName()[i]);
+                }
+            }
+            m_ArrayData_Cached_SP = new byte[0];
+            m_DataStr_Cached_SP = "";
+            m_DataStr_Cached_TcpListener = "";
+            // Its own list: the client update handler clears it and refills it from the
+            // listener's live list.
+            m_ListClientInfor = new List<ClientInfor>();
+            m_ListTabPage = new List<TabPage>();
+            m_ListDataShowControl = new List<DataShowControl>();
+            m_ListTabPage_Graph = new List<TabPage>();
+            m_ListGraphControl = new List<GraphControl>();
+            m_BindingSource = new BindingSource();
+
+            m_SerialThread = new SerialThread(this);
+            m_SerialThread.SetParam(m_Setting.GetDataBitIndex_SerialPort(), m_Setting.GetParityBitIndex_SerialPort(), m_Setting.GetStopBitIndex_SerialPort());
+            m_SerialThread.SetParam(m_Setting.GetDTREnabled_SerialPort(), m_Setting.GetRTSEnabled_SerialPort());
+            m_SerialThread.SetParam_BufferSize(m_Setting.GetReadBufferSize_SerialPort(), m_Setting.GetWriteBufferSize_SerialPort());
+            m_TcpListenerThread = new TcpListenerThread(this);
+
+            m_DtuSettingDlg = new DtuSettingDlg();
+            m_ParamConfigDlg = new ParamConfigDlg();
+
+            m_SoundPlayer = new System.Media.SoundPlayer();
+            CheckSoundFile();
+
+            BtnStartRead_SerialPort.Enabled = false;
+            BtnStopServer_Internet.Enabled = false;
+            BtnAlarmCancel.Enabled = false;
+            label_AlarmInfor.Visible = false;
+
+            InitLvw_AlarmRecord();
+            LoadSettingParam();
+            SetupLanguage(m_LanguageType);
+            SetControlText(TSSL_Label1, m_SystemLanguage.m_OtherMSGLanguage.m_ServiceStatus_Init, 0);
+        }
+
+        /// <summary>
+        /// Runs after the user confirmed the close in OnFormClosing.
+        /// </summary>
+        private void OnClosed(object sender, EventArgs e)
+        {
+            DoClosed();
+        }
+
+        /// <summary>
+        /// Like the serial port setting: saved only on OK with changes. A new data folder takes the
+        /// readings from now on; the month file already open is committed and closed first.
+        /// </summary>
+        private void OnMenuBtnAdvSetting(object sender, EventArgs e)
+        {
+            using (AdvSettingDlg dlg = new AdvSettingDlg())
+            {
+                dlg.SetSetting(m_Setting);
+                dlg.SetupLanguage(m_LanguageType);
+                if (dlg.ShowDialog() == DialogResult.OK && dlg.HasModified())
+                {
+                    m_Setting.SaveToDb();
+                    CheckSoundFile();
+                    if (dlg.HasModified_Dir())
+                    {
+                        string saveDataDir = m_Setting.GetSaveDataDir();
+                        if (!Directory.Exists(saveDataDir))
+                        {
+                            Directory.CreateDirectory(saveDataDir);
+                        }
+                        m_RecordData.CommitDataBase();
+                        m_dbRealdata.Close();
+                        m_dbRealdata.Open(saveDataDir, DateTime.Now.ToString("yyyy-MM") + ".db");
+                        m_RecordData = new RecordData(m_dbRealdata);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mirror of OnBtnStopServer_Internet. The address and port are checked and stored before
+        /// the listener starts on them.
+        /// </summary>
+        private void OnBtnStartServer_Internet(object sender, EventArgs e)
+        {
+            errorProvider1.Clear();
+            MainFrameLanguage language = m_SystemLanguage.m_MainFrameLanguage;
+            System.Net.IPAddress serverIP;
+            if (!System.Net.IPAddress.TryParse(TxtDeviceIP.Text.Trim(), out serverIP))
+            {
+                errorProvider1.SetError(TxtDeviceIP, language.m_ErrorMsg_ErrorIP);
+                MessageBox.Show(language.m_ErrorMsg_ErrorIP, language.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            int serverPort;
+            if (!int.TryParse(TxtDevicePort.Text.Trim(), out serverPort) || serverPort < 0 || serverPort > 65535)
+            {
+                errorProvider1.SetError(TxtDevicePort, language.m_ErrorMsg_ErrorPort);
+                MessageBox.Show(language.m_ErrorMsg_ErrorPort, language.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+
+            m_Setting.SetDeviceIP(TxtDeviceIP.Text.Trim());
+            m_Setting.SetDevicePort(serverPort);
+            m_TcpListenerThread.SetSetParam(serverIP, serverPort);
+            if (m_TcpListenerThread.Run())
+            {
+                BtnStartServer_Internet.Enabled = false;
+                BtnStopServer_Internet.Enabled = true;
+                TLP_ComType.Enabled = false;
+                m_IsConnected_TcpListener = true;
+                SetControlText(TSSL_Label1, m_SystemLanguage.m_OtherMSGLanguage.m_Internet_StartOK, 0);
+            }
+            else
+            {
+                MessageBox.Show(m_TcpListenerThread.GetLastError(), language.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                SetControlText(TSSL_Label1, m_SystemLanguage.m_OtherMSGLanguage.m_Internet_StartFail, 1);
+            }
+        }
+
+        private void OnSelectedIndexChanged_CbBChannel(object sender, EventArgs e)
+        {
+            m_ChannelIndex = CbBChannel.SelectedIndex;
+            SetGraphControlParam();
+        }
+
+        private void OnSelectedIndexChanged_CbBShowDataType(object sender, EventArgs e)
+        {
+            m_DataShowTypeIndex = CbBShowDataType.SelectedIndex;
+            SetGraphControlParam();
+        }
+
+        private void OnSelectedIndexChanged_CbBCalculationOrder(object sender, EventArgs e)
+        {
+            m_CalculationOrderIndex = CbBCalculationOrder.SelectedIndex;
+            SetGraphControlParam();
+        }
+
+        /// <summary>
+        /// Index -1 (no selection, e.g. while a combo box is refilled) is not passed on.
+        /// </summary>
+        private void SetGraphControlParam()
+        {
+            if (m_ChannelIndex < 0 || m_DataShowTypeIndex < 0 || m_CalculationOrderIndex < 0)
+            {
+                return;
+            }
+            for (int i = 0; i < m_ListGraphControl.Count; i++)
+            {
+                m_ListGraphControl[i].SetParam(m_ChannelIndex, m_DataShowTypeIndex, m_CalculationOrderIndex);
+            }
+        }
+
+        /// <summary>
+        /// 0 English, any other value Chinese (SystemLanguage's rule). The data-type and direction
+        /// lists are refilled in the language and keep their selected index. The start-read button
+        /// text is the running flag, so it is translated by its current meaning.
+        /// </summary>
+        private void SetupLanguage(int LanguageType)
+        {
+            bool isReading = (BtnStartRead_SerialPort.Text != "开始读取" && BtnStartRead_SerialPort.Text != m_SystemLanguage.m_MainFrameLanguage.m_BtnStartRead_Start);
+            m_SystemLanguage = new SystemLanguage(LanguageType);
+            MainFrameLanguage language = m_SystemLanguage.m_MainFrameLanguage;
+
+            Text = language.m_SystemTitle;
+            MenuBtnFile.Text = language.m_MenuFile;
+            MenuBtnOpen.Text = language.m_MenuFile_Open;
+            MenuBtnSave.Text = language.m_MenuFile_Save;
+            MenuBtnSetting.Text = language.m_MenuSetting;
+            MenuBtnAdvSetting.Text = language.m_MenuSetting_AdvSetting;
+            MenuBtnDtuSetting.Text = language.m_MenuSetting_DtuSetting;
+            MenuBtnParamConfig.Text = language.m_MenuSetting_ParamConfig;
+            MenuBtnDataAnalyst.Text = language.m_MenuRecord;
+            MenuBtnRecordQuery.Text = language.m_MenuRecord_Query;
+            MenuBtnDataAnalyse.Text = language.m_MenuRecord_Analyse;
+            MenuBtnView.Text = language.m_MenuBtnView;
+            MenuBtnShow_RealData.Text = language.m_MenuBtnShow_RealData;
+            MenuBtnShow_Graph.Text = language.m_MenuBtnShow_Graph;
+            MenuBtnBaseLineConfig.Text = language.m_MenuBtnBaseLineConfig;
+            MenuBtnOthers.Text = language.m_MenuOthers;
+            MenuBtnLanguage.Text = language.m_MenuOthers_Language;
+            MenuBtnEnglish.Text = language.m_MenuBtnEnglish;
+            MenuBtnChinese.Text = language.m_MenuBtnChinese;
+            MenuBtnEnglish.Checked = (LanguageType == 0);
+            MenuBtnChinese.Checked = (LanguageType != 0);
+            MenuBtnVersion.Text = language.m_MenuBtnVersion;
+            MenuTxtVersion.Text = language.m_MenuTxtVersion;
+
+            GpB_DeviceInfor.Text = language.m_GpB_DeviceInfor;
+            label_Count_Collector.Text = language.m_label_Count_Collector;
+            label_CurrentName_Collector.Text = language.m_label_CurrentName_Collector;
+            label_AutoSwitch.Text = language.m_label_AutoSwitch;
+            ChkAutoSwitch.Text = language.m_ChkAutoSwitch;
+            label_Unit.Text = language.m_label_Unit;
+            GpB_AlarmInfor.Text = language.m_GpB_AlarmInfor;
+            BtnAlarmCancel.Text = language.m_BtnAlarmCancel;
+            label_Channel.Text = language.m_label_Channel;
+            label_ShowDataType.Text = language.m_label_ShowDataType;
+            label_CalculationOrder.Text = language.m_label_CalculationOrder;
+
+            int dataShowTypeIndex = CbBShowDataType.SelectedIndex;
+            CbBShowDataType.Items.Clear();
+            CbBShowDataType.Items.Add(language.m_ShowDataType_Offset);
+            CbBShowDataType.Items.Add(language.m_ShowDataType_OffsetAll);
+            CbBShowDataType.Items.Add(language.m_ShowDataType_Displacement);
+            CbBShowDataType.Items.Add(language.m_ShowDataType_DisplacementAll);
+            LoadComboBoxSelectedIndex(CbBShowDataType, dataShowTypeIndex);
+
+            int calculationOrderIndex = CbBCalculationOrder.SelectedIndex;
+            CbBCalculationOrder.Items.Clear();
+            CbBCalculationOrder.Items.Add(language.m_CalculationOrder_T2B);
+            CbBCalculationOrder.Items.Add(language.m_CalculationOrder_B2T);
+            LoadComboBoxSelectedIndex(CbBCalculationOrder, calculationOrderIndex);
+
+            ColHeader_Date.Text = language.m_ColHeader_Date;
+            ColHeader_Time.Text = language.m_ColHeader_Time;
+            ColHeader_Collector.Text = language.m_ColHeader_Collector;
+            ColHeader_Channel.Text = language.m_ColHeader_Channel;
+            ColHeader_NO.Text = language.m_ColHeader_NO;
+            ColHeader_Infor.Text = language.m_ColHeader_Infor;
+
+            GpB_ComType.Text = language.m_GpB_ComType;
+            RtnSerialPort.Text = language.m_RtnSerialPort;
+            RtnInternet.Text = language.m_RtnInternet;
+            label_SerialPortName.Text = language.m_label_SerialPortName;
+            label_SerialPortBaudRate.Text = language.m_label_SerialPortBaudRate;
+            BtnSerialPortSetting.Text = language.m_BtnSerialPortSetting;
+            label_InternetIP.Text = language.m_label_InternetIP;
+            label_InternetPort.Text = language.m_label_InternetPort;
+            BtnOpenPort_SerialPort.Text = m_IsConnected_SerialPort ? language.m_BtnOpenPort_Close : language.m_BtnOpenPort_Open;
+            BtnStartRead_SerialPort.Text = isReading ? language.m_BtnStartRead_Stop : language.m_BtnStartRead_Start;
+            BtnStartServer_Internet.Text = language.m_BtnStartServer_Internet;
+            BtnStopServer_Internet.Text = language.m_BtnStopServer_Internet;
+
+            for (int i = 0; i < m_ListDataShowControl.Count; i++)
+            {
+                m_ListDataShowControl[i].SetupLanguage(LanguageType);
+            }
+            for (int i = 0; i < m_ListGraphControl.Count; i++)
+            {
+                m_ListGraphControl[i].SetupLanguage(LanguageType);
+            }
+        }
+
+        /// <summary>
+        /// 0 degrees, 1 mm, 2 inch. Each data table is refilled from its cached readings in the
+        /// new unit.
+        /// </summary>
+        private void SetShowUnit(int ShowUnitIndex)
+        {
+            for (int i = 0; i < m_ListDataShowControl.Count; i++)
+            {
+                DataShowControl dataShowControl = m_ListDataShowControl[i];
+                dataShowControl.SetShowUnit(ShowUnitIndex);
+                for (int ch = 0; ch < 2; ch++)
+                {
+                    if (dataShowControl.IsFirstCached(ch))
+                    {
+                        continue;
+                    }
+                    if (ShowUnitIndex == 1)
+                    {
+                        dataShowControl.AddDataToDataTable(dataShowControl.Get_DTUData_Mm(ch));
+                    }
+                    else if (ShowUnitIndex == 2)
+                    {
+                        dataShowControl.AddDataToDataTable(dataShowControl.Get_DTUData_Inch(ch));
+                    }
+                    else
+                    {
+                        dataShowControl.AddDataToDataTable(dataShowControl.Get_DTUData_Original(ch));
+                    }
+                }
+            }
+            for (int i = 0; i < m_ListGraphControl.Count; i++)
+            {
+                m_ListGraphControl[i].SetShowUnit(ShowUnitIndex);
+            }
+        }
+
+        /// <summary>
         /// A value not in the list selects the first item.
         /// </summary>
         private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, string SelectedStr)

@@ -104,6 +104,49 @@ namespace IPISystem
 
         }
 
+        // Receive thread of one client, started by DoAcceptTcpclient. Each chunk read goes to the
+        // main form as it is. When the client closes the connection or the stream fails, the
+        // client is removed (before Close, since RemoveClient's error path reads RemoteEndPoint),
+        // unless Stop has already closed everything.
+        public void ReceiveMessageFromClient(object ClientParam)
+        {
+            Thread.CurrentThread.IsBackground = true;
+            TcpClient client = (TcpClient)ClientParam;
+            Byte[] buffer = new Byte[4096];
+            try
+            {
+                NetworkStream stream = client.GetStream();
+                while (m_Started)
+                {
+                    int count = stream.Read(buffer, 0, buffer.Length);
+                    if (count <= 0)
+                    {
+                        break;
+                    }
+                    Byte[] ArrayData = new Byte[count];
+                    Array.Copy(buffer, 0, ArrayData, 0, count);
+                    SendReceviedData_ToParent(client, ArrayData);
+                }
+            }
+            catch (Exception err)
+            {
+                m_Last_Error = err.Message.ToString();
+            }
+
+            try
+            {
+                if (m_Started)
+                {
+                    RemoveClient(client);
+                    client.Close();
+                }
+            }
+            catch (Exception err)
+            {
+                m_Last_Error = err.Message.ToString();
+            }
+        }
+
         public bool WriteData(string ClientName, string DataStr)
         {
             string ErrorMsg;
