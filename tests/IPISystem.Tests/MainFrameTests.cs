@@ -14,7 +14,7 @@ namespace IPISystem.Tests
 {
     /// <summary>
     /// The main window on a fresh working folder (it keeps its files there), shown under Xvfb.
-    /// Message boxes are answered Yes/OK by a timer, and their texts are kept.
+    /// Message boxes are answered Yes by a timer, and their texts are kept.
     /// </summary>
     [Collection("WorkingFolder")]
     public class MainFrameTests : IDisposable
@@ -55,7 +55,7 @@ namespace IPISystem.Tests
 
         /// <summary>
         /// Any open window but the main one and its known dialogs is a message box: its texts are
-        /// kept and it is answered with its Yes or OK button.
+        /// kept and it is answered Yes.
         /// </summary>
         private void OnAnswerTimer(object sender, EventArgs e)
         {
@@ -74,7 +74,8 @@ namespace IPISystem.Tests
                     }
                 }
                 m_MessageTexts.Add(text.ToString());
-                form.DialogResult = HasButton(form, DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                // The program reads the answer of Yes/No boxes only.
+                form.DialogResult = DialogResult.Yes;
             }
         }
 
@@ -84,19 +85,6 @@ namespace IPISystem.Tests
             {
                 yield return form;
             }
-        }
-
-        private static bool HasButton(Control parent, DialogResult result)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                Button button = control as Button;
-                if ((button != null && button.DialogResult == result) || HasButton(control, result))
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         private static T Get<T>(object item, string name)
@@ -137,7 +125,8 @@ namespace IPISystem.Tests
             Assert.True(File.Exists(m_Dir + "\\System.db"));
             Assert.True(File.Exists(m_Dir + "\\Setting_PC.db"));
             Assert.True(File.Exists(m_Dir + "\\BaseLine.db"));
-            Assert.True(File.Exists(m_Dir + "\\D:\\MeasureData\\IPISystem\\" + DateTime.Now.ToString("yyyy-MM") + ".db"));
+            // The default data folder, as the program names it (relative to the working folder here).
+            Assert.True(File.Exists("D:\\MeasureData\\IPISystem\\" + DateTime.Now.ToString("yyyy-MM") + ".db"));
             Assert.Equal("127.0.0.1", Get<TextBox>(frame, "TxtDeviceIP").Text);
             Assert.True(Get<RadioButton>(frame, "RtnInternet").Checked);
             Assert.Equal("IPI - System", frame.Text);
