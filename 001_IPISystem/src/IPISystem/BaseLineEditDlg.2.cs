@@ -528,6 +528,63 @@ namespace IPISystem
 
             return true;
         }
+        /// <summary>
+        /// 判断文本框的数据是否合法：不能为空，且能转换为 ConvertType 所指的类型
+        /// </summary>
+        /// <param name="ControlParam">控件名称</param>
+        /// <param name="ConvertType">数据类型</param>
+        /// <param name="ValueName">参数名称</param>
+        /// <returns></returns>
+        private bool IsValidData(TextBox ControlParam, DataConvertType ConvertType, String ValueName)
+        {
+            String dataStr = ControlParam.Text.Trim();
+            int intValue;
+            float floatValue;
+            if (dataStr.Equals(""))
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + m_SystemLanguage.m_BaseLineEditDlgLanguage.m_ErrorMsg_NullData);
+                return false;
+            }
+            // Both parse with the current culture, as the later Convert.ToInt32 and Convert.ToSingle
+            // calls on the same text do, so those calls cannot throw once this check has passed.
+            if ((ConvertType == DataConvertType.IntType) ? !int.TryParse(dataStr, out intValue) : !float.TryParse(dataStr, out floatValue))
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + m_SystemLanguage.m_BaseLineEditDlgLanguage.m_ErrorMsg_DataFormat);
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// 判断文本框的数据是否为整数，且在 MinValue～MaxValue 之间(含两端)
+        /// </summary>
+        private bool IsValidData_InRange(TextBox ControlParam, int MinValue, int MaxValue, String ValueName)
+        {
+            if (!IsValidData(ControlParam, DataConvertType.IntType, ValueName))
+                return false;
+            int value = Convert.ToInt32(ControlParam.Text.Trim());
+            if (value < MinValue || value > MaxValue)
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + String.Format(m_SystemLanguage.m_BaseLineEditDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// 判断文本框的数据是否为浮点数，且在 MinValue～MaxValue 之间(含两端)
+        /// </summary>
+        private bool IsValidData_InRange(TextBox ControlParam, float MinValue, float MaxValue, String ValueName)
+        {
+            if (!IsValidData(ControlParam, DataConvertType.FloatType, ValueName))
+                return false;
+            float value = Convert.ToSingle(ControlParam.Text.Trim());
+            // Written so that NaN, which parses, is out of range too.
+            if (!(value >= MinValue && value <= MaxValue))
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + String.Format(m_SystemLanguage.m_BaseLineEditDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+                return false;
+            }
+            return true;
+        }
         private void SetErrorDisplay(TextBox TextBoxParam, String ErrorMsg)
         {
             errorProvider1.SetError(TextBoxParam, ErrorMsg);

@@ -368,6 +368,137 @@ namespace IPISystem
             SendSettingCMD_ToParent(dtuNameStr, CMDStr, sendData);
         }
         /// <summary>
+        /// 按下 设置采集器名称 按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnBtnSet_CollectorName(object sender, EventArgs e)
+        {
+            errorProvider1.Clear();
+
+            if (!IsValidData(CbBCollector, m_SystemLanguage.m_DtuSettingDlgLanguage.m_label_Collector))
+                return;
+            if (!IsValidData(CbBChannel, m_SystemLanguage.m_DtuSettingDlgLanguage.m_label_Channel))
+                return;
+            if (TxtNew_CollectorName.Text.Trim().Equals(""))
+            {
+                SetErrorDisplay(TxtNew_CollectorName, m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_Input_CollectorName);
+                return;
+            }
+
+            // The command goes to the collector under its current name, which the combo box holds.
+            string dtuNameStr = CbBCollector.SelectedItem.ToString().Trim();      // DTU名称
+            string dataChannelStr = CbBChannel.SelectedItem.ToString().Trim();    // DTU通道号
+            string newDtuNameStr = TxtNew_CollectorName.Text.Trim();              // 新的DTU名称
+            string CMDStr = "012";                                                // CMD 命令 标识
+
+            ReadDataItem readDataItem = new ReadDataItem();
+            string sendData = "";                                                 // 实际发送的数据(即命令 + 和校验)
+            switch (m_Com_Type)
+            {
+                // 网络
+                case 0:
+                    sendData = readDataItem.GetCMD_SetCollectorAddress(dtuNameStr, dataChannelStr, newDtuNameStr);         // 设置采集器名称
+                    break;
+                // 串口
+                case 1:
+                    sendData = readDataItem.GetCMD_SetCollectorAddress("U001", dataChannelStr, newDtuNameStr);         // 设置采集器名称
+                    break;
+                default:
+                    break;
+            }
+            SendSettingCMD_ToParent(dtuNameStr, CMDStr, sendData);
+        }
+        /// <summary>
+        /// 按下 设置间隔时间 按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnBtnSet_IntervalTime(Object sender, EventArgs e)
+        {
+            errorProvider1.Clear();
+
+            // The interval is a whole number of minutes from 1 to 999, as in the parameter dialog.
+            int intervalTime;
+            if (!int.TryParse(TxtNew_IntervalTime.Text.Trim(), out intervalTime) || intervalTime < 1 || intervalTime > 999)
+            {
+                SetErrorDisplay(TxtNew_IntervalTime, m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_Input_Interval);
+                return;
+            }
+            if (!IsValidData(CbBCollector, m_SystemLanguage.m_DtuSettingDlgLanguage.m_label_Collector))
+                return;
+            if (!IsValidData(CbBChannel, m_SystemLanguage.m_DtuSettingDlgLanguage.m_label_Channel))
+                return;
+
+            string dtuNameStr = CbBCollector.SelectedItem.ToString().Trim();      // DTU名称
+            string dataChannelStr = CbBChannel.SelectedItem.ToString().Trim();    // DTU通道号
+            string CMDStr = "003";                                                // CMD 命令 标识
+
+            ReadDataItem readDataItem = new ReadDataItem();
+            string sendData = "";                                                 // 实际发送的数据(即命令 + 和校验)
+            switch (m_Com_Type)
+            {
+                // 网络
+                case 0:
+                    sendData = readDataItem.GetCMD_SetIntervalTime(dtuNameStr, dataChannelStr, intervalTime);          // 设置采集间隔
+                    break;
+                // 串口
+                case 1:
+                    sendData = readDataItem.GetCMD_SetIntervalTime("U001", dataChannelStr, intervalTime);              // 设置采集间隔
+                    break;
+                default:
+                    break;
+            }
+            SendSettingCMD_ToParent(dtuNameStr, CMDStr, sendData);
+        }
+        /// <summary>
+        /// 按下 设置系统电压和温度 按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnBtnSet_VAndT(Object sender, EventArgs e)
+        {
+            errorProvider1.Clear();
+
+            float voltage;
+            float temperature;
+            if (!float.TryParse(TxtVoltage_VAndT.Text.Trim(), out voltage))
+            {
+                SetErrorDisplay(TxtVoltage_VAndT, m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_Input_Voltage);
+                return;
+            }
+            if (!float.TryParse(TxtTemperature_VAndT.Text.Trim(), out temperature))
+            {
+                SetErrorDisplay(TxtTemperature_VAndT, m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_Input_Temperature);
+                return;
+            }
+            if (!IsValidData(CbBCollector, m_SystemLanguage.m_DtuSettingDlgLanguage.m_label_Collector))
+                return;
+            if (!IsValidData(CbBChannel, m_SystemLanguage.m_DtuSettingDlgLanguage.m_label_Channel))
+                return;
+
+            string dtuNameStr = CbBCollector.SelectedItem.ToString().Trim();      // DTU名称
+            string dataChannelStr = CbBChannel.SelectedItem.ToString().Trim();    // DTU通道号
+            string CMDStr = "017";                                                // CMD 命令 标识
+
+            ReadDataItem readDataItem = new ReadDataItem();
+            string sendData = "";                                                 // 实际发送的数据(即命令 + 和校验)
+            switch (m_Com_Type)
+            {
+                // 网络
+                case 0:
+                    sendData = readDataItem.GetCMD_SetVAndT(dtuNameStr, dataChannelStr, voltage, temperature);          // 设置系统电压和温度
+                    break;
+                // 串口
+                case 1:
+                    sendData = readDataItem.GetCMD_SetVAndT("U001", dataChannelStr, voltage, temperature);              // 设置系统电压和温度
+                    break;
+                default:
+                    break;
+            }
+            SendSettingCMD_ToParent(dtuNameStr, CMDStr, sendData);
+        }
+        /// <summary>
         /// 按下 检测合法性 按钮
         /// </summary>
         /// <param name="sender"></param>
@@ -547,6 +678,106 @@ namespace IPISystem
             // SensorCount is set only on success; on failure the caller's value is left unchanged.
             SensorCount = ListSensorEnabled.Count;
             return true;
+        }
+        /// <summary>
+        /// 选中采集器，显示当前采集器名称
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnSelectedIndexChanged_CbBCollector(object sender, EventArgs e)
+        {
+            // Refresh_Collector can leave no selection, so the current name only follows a real
+            // selection.
+            if (null != CbBCollector.SelectedItem)
+                TxtCurrent_CollectorName.Text = CbBCollector.SelectedItem.ToString();
+        }
+        /// <summary>
+        /// 显示 父窗体回送的指令执行结果
+        /// </summary>
+        /// <param name="ResultStr">"NeclyRead"、"SerialPort"、"Internet Server"，或设备的应答码(8 + 指令的后两位)</param>
+        /// <param name="DtuParamItem">应答的内容：006 的应答是回读的参数；其余应答的 m_DateStr 是 OK/FAIL 或回读的值</param>
+        public void SetCMDExecuteResult(string ResultStr, DTU_Param DtuParamItem)
+        {
+            DtuSettingDlgLanguage tmpLanguage = this.m_SystemLanguage.m_DtuSettingDlgLanguage;
+            // A set command is answered "OK" or "FAIL"; a read command with the value read, which
+            // MainFrame passes joined by commas in m_DateStr.
+            string valueStr = (null == DtuParamItem) ? "" : DtuParamItem.m_DateStr;
+            bool isSetOK = valueStr == "OK";
+            bool isReadOK = valueStr != "" && valueStr != "FAIL";
+            bool isOK;
+            string okStr;
+            string failureStr;
+            switch (ResultStr)
+            {
+                // The owner could not send: reading is off, the port is closed or the server is stopped.
+                case "NeclyRead":
+                    SetControlText(label_CMDStatus, tmpLanguage.m_label_CMDStatus_NeedDataRead, 1);
+                    return;
+                case "SerialPort":
+                    SetControlText(label_CMDStatus, tmpLanguage.m_label_CMDStatus_NeedOpenPort, 1);
+                    return;
+                case "Internet Server":
+                    SetControlText(label_CMDStatus, tmpLanguage.m_label_CMDStatus_NeedStartService, 1);
+                    return;
+                case "801":
+                    isOK = isSetOK; okStr = tmpLanguage.m_label_CMDStatus_SetOK_Param1; failureStr = tmpLanguage.m_label_CMDStatus_SetFailure_Param1;
+                    break;
+                case "802":
+                    isOK = isSetOK; okStr = tmpLanguage.m_label_CMDStatus_SetOK_Param2; failureStr = tmpLanguage.m_label_CMDStatus_SetFailure_Param2;
+                    break;
+                case "803":
+                    isOK = isSetOK; okStr = tmpLanguage.m_label_CMDStatus_SetOK_Interval; failureStr = tmpLanguage.m_label_CMDStatus_SetFailure_Interval;
+                    break;
+                case "804":
+                    isOK = isSetOK; okStr = tmpLanguage.m_label_CMDStatus_SetOK_RTC; failureStr = tmpLanguage.m_label_CMDStatus_SetFailure_RTC;
+                    break;
+                case "805":
+                    isOK = isReadOK; okStr = tmpLanguage.m_label_CMDStatus_ReadOK_Data; failureStr = tmpLanguage.m_label_CMDStatus_ReadFailure_Data;
+                    break;
+                case "806":
+                    isOK = (null != DtuParamItem) && !DtuParamItem.m_IsDataDamaged;
+                    okStr = tmpLanguage.m_label_CMDStatus_ReadOK_Param; failureStr = tmpLanguage.m_label_CMDStatus_ReadFailure_Param;
+                    // The parameters read back are kept, so changing the channel shows them too.
+                    if (isOK)
+                    {
+                        m_DTU_Param.CopyData(DtuParamItem);
+                        ShowDtuParam(m_DTU_Param);
+                    }
+                    break;
+                case "811":
+                    isOK = isReadOK; okStr = tmpLanguage.m_label_CMDStatus_ReadOK_CollectorAddress; failureStr = tmpLanguage.m_label_CMDStatus_ReadFailure_CollectorAddress;
+                    if (isOK) TxtCurrent_CollectorName.Text = valueStr;
+                    break;
+                case "812":
+                    isOK = isSetOK; okStr = tmpLanguage.m_label_CMDStatus_SetOK_CollectorAddress; failureStr = tmpLanguage.m_label_CMDStatus_SetFailure_CollectorAddress;
+                    break;
+                case "815":
+                    isOK = isReadOK; okStr = tmpLanguage.m_label_CMDStatus_ReadOK_SensorAddress; failureStr = tmpLanguage.m_label_CMDStatus_ReadFailure_SensorAddress;
+                    // "S007" is shown as "007", the form OnBtnSet_SensorAddress sends back.
+                    if (isOK) TxtCurrent_SensorAddress.Text = valueStr.TrimStart('S');
+                    break;
+                case "816":
+                    isOK = isSetOK; okStr = tmpLanguage.m_label_CMDStatus_SetOK_SensorAddress; failureStr = tmpLanguage.m_label_CMDStatus_SetFailure_SensorAddress;
+                    break;
+                case "817":
+                    isOK = isSetOK; okStr = tmpLanguage.m_label_CMDStatus_SetOK_VAndT; failureStr = tmpLanguage.m_label_CMDStatus_SetFailure_VAndT;
+                    break;
+                case "818":
+                    // "3.30,25.0": voltage, then temperature.
+                    string[] arrayVAndT = valueStr.Split(',');
+                    isOK = isReadOK && arrayVAndT.Length == 2;
+                    okStr = tmpLanguage.m_label_CMDStatus_ReadOK_VAndT; failureStr = tmpLanguage.m_label_CMDStatus_ReadFailure_VAndT;
+                    if (isOK)
+                    {
+                        TxtVoltage_VAndT.Text = arrayVAndT[0];
+                        TxtTemperature_VAndT.Text = arrayVAndT[1];
+                    }
+                    break;
+                default:
+                    return;
+            }
+            // 1 shows a failure in red and 2 a success in blue; both re-enable the buttons.
+            SetControlText(label_CMDStatus, isOK ? okStr : failureStr, isOK ? 2 : 1);
         }
         /// <summary>
         /// 选中通道，自动填填写 选中通道下的内容
@@ -757,6 +988,63 @@ namespace IPISystem
                 // 出错，光标移动到当前错误的栏目
                 ControlParam.Focus();
 
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// 判断文本框的数据是否合法：不能为空，且能转换为 ConvertType 所指的类型
+        /// </summary>
+        /// <param name="ControlParam">控件名称</param>
+        /// <param name="ConvertType">数据类型</param>
+        /// <param name="ValueName">参数名称</param>
+        /// <returns></returns>
+        private bool IsValidData(TextBox ControlParam, DataConvertType ConvertType, String ValueName)
+        {
+            String dataStr = ControlParam.Text.Trim();
+            int intValue;
+            float floatValue;
+            if (dataStr.Equals(""))
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_NullData);
+                return false;
+            }
+            // Both parse with the current culture, as the later Convert.ToInt32 and Convert.ToSingle
+            // calls on the same text do, so those calls cannot throw once this check has passed.
+            if ((ConvertType == DataConvertType.IntType) ? !int.TryParse(dataStr, out intValue) : !float.TryParse(dataStr, out floatValue))
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_DataFormat);
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// 判断文本框的数据是否为整数，且在 MinValue～MaxValue 之间(含两端)
+        /// </summary>
+        private bool IsValidData_InRange(TextBox ControlParam, int MinValue, int MaxValue, String ValueName)
+        {
+            if (!IsValidData(ControlParam, DataConvertType.IntType, ValueName))
+                return false;
+            int value = Convert.ToInt32(ControlParam.Text.Trim());
+            if (value < MinValue || value > MaxValue)
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + String.Format(m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+                return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// 判断文本框的数据是否为浮点数，且在 MinValue～MaxValue 之间(含两端)
+        /// </summary>
+        private bool IsValidData_InRange(TextBox ControlParam, float MinValue, float MaxValue, String ValueName)
+        {
+            if (!IsValidData(ControlParam, DataConvertType.FloatType, ValueName))
+                return false;
+            float value = Convert.ToSingle(ControlParam.Text.Trim());
+            // Written so that NaN, which parses, is out of range too.
+            if (!(value >= MinValue && value <= MaxValue))
+            {
+                SetErrorDisplay(ControlParam, ValueName + "：" + String.Format(m_SystemLanguage.m_DtuSettingDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
                 return false;
             }
             return true;
