@@ -101,6 +101,21 @@ public class EmailAlarm : IDisposable
 
     }
 
+    public void SetParam(string EmailAddress_SendTo)
+    {
+        // Recipients are one per line, as typed in the settings dialog; blank lines are dropped.
+        List<string> List_To = new List<string>();
+        string[] arrayAddress = EmailAddress_SendTo.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+        for (int i = 0; i < arrayAddress.Length; i++)
+        {
+            if (!arrayAddress[i].Trim().Equals(""))
+            {
+                List_To.Add(arrayAddress[i].Trim());
+            }
+        }
+        SetParam(List_To);
+    }
+
     public void SetParam(string HostParam, int PortParam, Boolean Enabled_SSL)
     {
         m_Host = HostParam;
@@ -124,6 +139,66 @@ public class EmailAlarm : IDisposable
         m_EmailPassword = EmailPassword;
     }
 
+
+    //Send the alarm mail; the result comes later through SendCompletedCallback
+    public bool SendMail(string Subject, string Body, ref string ErrorMsg)
+    {
+        try
+        {
+            PrepareMail(Subject, Body);
+            m_SmtpClient.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
+            m_SmtpClient.SendAsync(m_MailMessage, Subject);
+            return true;
+        }
+        catch (Exception ex)
+        {
+            // The caller has no try, so every failure to start sending is returned as text.
+            ErrorMsg = ex.Message;
+            return false;
+        }
+    }
+
+    //Send a test mail; SendCompletedCallback_MailTest shows the result
+    public void MailTest()
+    {
+        PrepareMail("Mail Test", "This is a test mail.");
+        m_SmtpClient.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback_MailTest);
+        m_SmtpClient.SendAsync(m_MailMessage, "Mail Test");
+    }
+
+    private void PrepareMail(string Subject, string Body)
+    {
+        m_Subject = Subject;
+        m_Body = Body;
+
+        m_MailMessage = new MailMessage();
+        m_MailMessage.From = new MailAddress(m_EmailAddress);
+        for (int i = 0; i < m_List_To.Count; i++)
+        {
+            m_MailMessage.To.Add(m_List_To[i]);
+        }
+        for (int i = 0; i < m_List_CC.Count; i++)
+        {
+            m_MailMessage.CC.Add(m_List_CC[i]);
+        }
+        for (int i = 0; i < m_List_AttachmentsPath.Count; i++)
+        {
+            if (File.Exists(m_List_AttachmentsPath[i]))
+            {
+                m_MailMessage.Attachments.Add(new Attachment(m_List_AttachmentsPath[i], MediaTypeNames.Application.Octet));
+            }
+        }
+        // The alarm text can be Chinese.
+        m_MailMessage.Subject = m_Subject;
+        m_MailMessage.SubjectEncoding = System.Text.Encoding.UTF8;
+        m_MailMessage.Body = m_Body;
+        m_MailMessage.BodyEncoding = System.Text.Encoding.UTF8;
+
+        m_SmtpClient.Host = m_Host;
+        m_SmtpClient.Port = m_Port;
+        m_SmtpClient.EnableSsl = m_Enabled_SSL;
+        m_SmtpClient.Credentials = new System.Net.NetworkCredential(m_EmailAddress, m_EmailPassword);
+    }
 
     public void SendCompletedCallback(object sender, AsyncCompletedEventArgs e)
     {

@@ -269,11 +269,11 @@ namespace IPISystem
         }
 
 
-        private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, String SelectedStr)
+        private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, int SelectedIndex)
         {
             // When the stored unit is not in the list, the first item ("°") is selected instead of
             // leaving no selection.
-            int t_SelectedIndex  = CbBControlItem.Items.IndexOf(SelectedStr);
+            int t_SelectedIndex  = SelectedIndex < CbBControlItem.Items.Count ? SelectedIndex : -1;
             if (t_SelectedIndex < 0) //嘗試用原來的值,若仍是無法得到搜尋值時，指定為第一個索引值
             {
                 t_SelectedIndex = 0;
@@ -601,6 +601,51 @@ namespace IPISystem
             // The field text is selected and focused so the user can retype it at once.
             TextBoxParam.SelectAll();
             TextBoxParam.Focus();
+        }
+
+
+        //檢查整數是否在範圍內 (ChangeSetting 以 Convert.ToInt32 轉換)
+        private Boolean IsValidData_InRange(TextBox TextBoxParam, int MinValue, int MaxValue, String ValueName)
+        {
+            int t_Value;
+            if (TextBoxParam.Text.Trim().Equals(""))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_NullData);
+                return false;
+            }
+            if (!int.TryParse(TextBoxParam.Text.Trim(), out t_Value))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_DataFormat);
+                return false;
+            }
+            if (t_Value < MinValue || t_Value > MaxValue)
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + String.Format(m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+                return false;
+            }
+            return true;
+        }
+
+        //檢查浮點數是否在範圍內 (ChangeSetting 以 Convert.ToSingle 轉換)
+        private Boolean IsValidData_InRange(TextBox TextBoxParam, float MinValue, float MaxValue, String ValueName)
+        {
+            float t_Value;
+            if (TextBoxParam.Text.Trim().Equals(""))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_NullData);
+                return false;
+            }
+            if (!float.TryParse(TextBoxParam.Text.Trim(), out t_Value))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_DataFormat);
+                return false;
+            }
+            if (t_Value < MinValue || t_Value > MaxValue)
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + String.Format(m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+                return false;
+            }
+            return true;
         }
     }
 }

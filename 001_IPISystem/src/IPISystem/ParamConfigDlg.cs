@@ -291,6 +291,57 @@ namespace IPISystem
     {
       errorProvider1.Clear();
     }
+
+    // 父視窗傳回指令執行結果: 011/811 讀取名稱, 012/812 設定名稱, 其餘為無法送出的原因
+    public void SetCMDExecuteResult(String CMDStr, DTU_Param DtuParamItem)
+    {
+      // The answer has come, so the 8 s timeout must not report a send failure as well.
+      Timer_CmdSendResult.Stop();
+      BtnEnabled(true);
+
+      ParamConfigDlgLanguage ShowLanguage = m_SystemLanguage.m_ParamConfigDlgLanguage;
+      Boolean IsDataOK = ((DtuParamItem != null) && (!DtuParamItem.m_IsDataDamaged));
+      switch (CMDStr)
+      {
+        case "NeclyRead":
+          MessageBox.Show(ShowLanguage.m_ErrorMsg_NeedDataRead, ShowLanguage.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+          break;
+        case "SerialPort":
+          MessageBox.Show(ShowLanguage.m_ErrorMsg_NeedOpenPort, ShowLanguage.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+          break;
+        case "Internet Server":
+          MessageBox.Show(ShowLanguage.m_ErrorMsg_NeedStartService, ShowLanguage.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+          break;
+        case "Necly":
+          MessageBox.Show(ShowLanguage.m_ErrorMsg_NotMatched, ShowLanguage.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+          break;
+        case "011":
+        case "811":
+          if (IsDataOK && (DtuParamItem.m_DtuName != ""))
+          {
+            this.TxtCurrent_CollectorName.Text = DtuParamItem.m_DtuName;
+            MessageBox.Show(ShowLanguage.m_CMDMsg_ReadOK_CollectorAddress, ShowLanguage.m_CMDMsg_Title_OK, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          }
+          else
+          {
+            MessageBox.Show(ShowLanguage.m_CMDMsg_ReadFailure_CollectorAddress, ShowLanguage.m_CMDMsg_Title_Failure, MessageBoxButtons.OK, MessageBoxIcon.Error);
+          }
+          break;
+        case "012":
+        case "812":
+          if (IsDataOK)
+          {
+            MessageBox.Show(ShowLanguage.m_CMDMsg_SetOK_CollectorAddress, ShowLanguage.m_CMDMsg_Title_OK, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          }
+          else
+          {
+            MessageBox.Show(ShowLanguage.m_CMDMsg_SetFailure_CollectorAddress, ShowLanguage.m_CMDMsg_Title_Failure, MessageBoxButtons.OK, MessageBoxIcon.Error);
+          }
+          break;
+        default:
+          break;
+      }
+    }
     #endregion
 
     #region 初始化相關函式
@@ -744,6 +795,41 @@ namespace IPISystem
       // Select before focusing so the bad entry can be typed over directly.
       TextBoxParam.SelectAll();
       TextBoxParam.Focus();
+    }
+
+    // 檢查行動台名稱: 去除空白後不可為空
+    private Boolean IsValidCollectorName(TextBox TextBoxParam)
+    {
+      if (TextBoxParam.Text.Trim().Equals(""))
+      {
+        SetErrorDisplay(TextBoxParam, m_SystemLanguage.m_ParamConfigDlgLanguage.m_ErrorMsg_Input_CollectorName);
+        return (false);
+      }
+      return (true);
+    }
+
+    // 檢查整數是否在 MinValue ~ MaxValue 之間
+    private Boolean IsValidData_InRange(TextBox TextBoxParam, int MinValue, int MaxValue, String ValueName)
+    {
+      // One trailing colon is removed because a full-width colon is added before the message.
+      if (ValueName.EndsWith(":") || ValueName.EndsWith("："))
+      {
+        ValueName = ValueName.Substring(0, ValueName.Length - 1);
+      }
+
+      int Value;
+      // An empty box fails as a format error; ChangeSetting converts the text with ToInt32.
+      if (!int.TryParse(TextBoxParam.Text.Trim(), out Value))
+      {
+        SetErrorDisplay(TextBoxParam, ValueName + "：" + m_SystemLanguage.m_ParamConfigDlgLanguage.m_ErrorMsg_DataFormat);
+        return (false);
+      }
+      if ((Value < MinValue) || (Value > MaxValue))
+      {
+        SetErrorDisplay(TextBoxParam, ValueName + "：" + String.Format(m_SystemLanguage.m_ParamConfigDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+        return (false);
+      }
+      return (true);
     }
     #endregion
     

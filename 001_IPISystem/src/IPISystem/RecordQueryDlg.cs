@@ -247,6 +247,36 @@ namespace IPISystem
             }
         }
 
+        //按照显示单位设置长度、X、Y 的列名
+        private void SetShowUnit(int ShowUnitIndex)
+        {
+            // The unit box fires this from DoInitThreadObject before the language texts exist;
+            // the headers then keep the designer texts that InitLvw_Data matches on.
+            if (m_SystemLanguage == null)
+            {
+                return;
+            }
+            RecordQueryDlgLanguage ShowLanguage = m_SystemLanguage.m_RecordQueryDlgLanguage;
+            switch (ShowUnitIndex)
+            {
+                case 1://mm
+                    Lvw_Data.Columns[7].Text = ShowLanguage.m_ColumnName_Length_Mm;
+                    Lvw_Data.Columns[8].Text = ShowLanguage.m_ColumnName_X_Mm;
+                    Lvw_Data.Columns[9].Text = ShowLanguage.m_ColumnName_Y_Mm;
+                    break;
+                case 2://inch
+                    Lvw_Data.Columns[7].Text = ShowLanguage.m_ColumnName_Length_Inch;
+                    Lvw_Data.Columns[8].Text = ShowLanguage.m_ColumnName_X_Inch;
+                    Lvw_Data.Columns[9].Text = ShowLanguage.m_ColumnName_Y_Inch;
+                    break;
+                default://°
+                    Lvw_Data.Columns[7].Text = ShowLanguage.m_ColumnName_Length;
+                    Lvw_Data.Columns[8].Text = ShowLanguage.m_ColumnName_X;
+                    Lvw_Data.Columns[9].Text = ShowLanguage.m_ColumnName_Y;
+                    break;
+            }
+        }
+
         private void OnBtnQuery(object sender, EventArgs args)
         {
             this.errorProvider1.Clear();

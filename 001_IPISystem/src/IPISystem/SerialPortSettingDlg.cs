@@ -358,15 +358,14 @@ namespace IPISystem
 		}
 
 		/// <summary>
-		/// Items are matched by their displayed text, so the match depends on which strings are
-		/// loaded at the time: the fixed English ones from DoInitThreadObject, or the language
-		/// strings after ReloadComboBoxItem. Text that is not found selects index 0.
+		/// The setting stores item indexes, so the item is selected by position whatever
+		/// language its text is in. An index outside the list selects index 0.
 		/// </summary>
-		private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, string SelectedStr)
+		private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, int SelectedIndex)
 		{
 			int Index;
 
-			Index = CbBControlItem.Items.IndexOf(SelectedStr);
+			Index = SelectedIndex < CbBControlItem.Items.Count ? SelectedIndex : -1;
 			if(Index < 0)
 			{
 				Index = 0;
@@ -414,6 +413,27 @@ namespace IPISystem
 			errorProvider1.SetError(TextBoxParam, ErrorMsg);
 			TextBoxParam.SelectAll();						//能够选择框里的全部文字
 			TextBoxParam.Focus();							//使该控件获得输入焦点
+		}
+
+		/// <summary>
+		/// The text must be an integer from MinValue to MaxValue; ChangeSetting converts it with
+		/// Convert.ToInt32.
+		/// </summary>
+		private bool IsValidData_InRange(TextBox TextBoxParam, int MinValue, int MaxValue, string ValueName)
+		{
+			int Value;
+
+			if(!int.TryParse(TextBoxParam.Text.Trim(), out Value))
+			{
+				SetErrorDisplay(TextBoxParam, ValueName + "：" + m_SystemLanguage.m_SPSettingDlgLanguage.m_ErrorMsg_DataFormat);
+				return false;
+			}
+			if(Value < MinValue || Value > MaxValue)
+			{
+				SetErrorDisplay(TextBoxParam, ValueName + "：" + string.Format(m_SystemLanguage.m_SPSettingDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+				return false;
+			}
+			return true;
 		}
 		private void InitializeComponent()
 		{
