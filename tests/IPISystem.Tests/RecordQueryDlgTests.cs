@@ -1,0 +1,95 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Windows.Forms;
+using IxroLio;
+using Necly_PGSLT;
+using Xunit;
+
+namespace IPISystem.Tests
+{
+    [Collection("Dialogs")]
+    public class RecordQueryDlgTests : IDisposable
+    {
+        private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "ipi-query-" + Guid.NewGuid().ToString("N"));
+
+        public RecordQueryDlgTests()
+        {
+            Directory.CreateDirectory(m_Dir);
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(m_Dir, true); } catch (IOException) { }
+        }
+
+        // One row into the month file of its date (RecordData.AddItem files rows by the clock, so the
+        // test writes the row itself, in the layout Database creates).
+        private void Store(DateTime When, float AngleX, float AngleY, float Temperature)
+        {
+            Database db = new Database(DataSource.ReportData);
+            db.Open(m_Dir, When.ToString("yyyy-MM") + ".db");
+            using (SQLiteCommand command = new SQLiteCommand(db.GetDB()))
+            {
+                command.CommandText = "INSERT INTO RealData(RecordDate,RecordTime,CollectorName,ChannelName,TotalCount,SensorID,SensorLength,AngleX,AngleY,Temperature,Remark) " +
+                    "VALUES(@Date,@Date,'U001','P001',1,1,0.5,@X,@Y,@T,'')";
+                command.Parameters.AddWithValue("@Date", When.ToString("yyyy-MM-dd HH:mm:ss"));
+                command.Parameters.AddWithValue("@X", AngleX);
+                command.Parameters.AddWithValue("@Y", AngleY);
+                command.Parameters.AddWithValue("@T", Temperature);
+                command.ExecuteNonQuery();
+            }
+            db.Close();
+        }
+
+        [Fact]
+        public void Query_FindsReadingsInTwoMonthFiles_ConvertsToMmAndInch_AndMarksTheSentinelRow()
+        {
+            Store(new DateTime(2026, 1, 20, 8, 0, 0), 30f, 0f, 21f);
+            Store(new DateTime(2026, 2, 3, 9, 30, 0), 88.888f, 88.888f, 88f);
+
+            Database systemDb = new Database(DataSource.RealTimeData);
+            systemDb.Open(Path.Combine(m_Dir, "System.db"));
+            Setting setting = new Setting(systemDb);
+            setting.LoadFromDb();
+            setting.SetSaveDataDir(m_Dir);
+
+            using (RecordQueryDlg dlg = new RecordQueryDlg())
+            {
+                dlg.SetSetting(setting, new DataBase_SQLServer(new IxroLio_API(), new Necly_PGSLT_API(), setting));
+                dlg.SetupLanguage(0);
+                dlg.Show();
+                FormTools.Field<DateTimePicker>(dlg, "DTP_Date").Value = new DateTime(2026, 1, 15);
+                FormTools.Field<DateTimePicker>(dlg, "DTP_Date_End").Value = new DateTime(2026, 2, 10);
+                FormTools.Field<DateTimePicker>(dlg, "DTP_Time").Value = DateTime.Today;
+                FormTools.Field<DateTimePicker>(dlg, "DTP_Time_End").Value = DateTime.Today.AddHours(23);
+                ListView list = FormTools.Field<ListView>(dlg, "Lvw_Data");
+
+                FormTools.Field<Button>(dlg, "BtnQuery").PerformClick();
+                Assert.Equal(2, list.Items.Count);
+                Assert.Equal("2026-01-20", list.Items[0].SubItems[1].Text);
+                Assert.Equal(new[] { "0.500", "30.000", "0.000", "21.0" }, Cells(list.Items[0], 7, 4));
+                Assert.Equal(new[] { "Error", "Error", "Error" }, Cells(list.Items[1], 8, 3));
+
+                // A unit change relabels the headers and runs the query again.
+                ComboBox unit = FormTools.Field<ComboBox>(dlg, "CbBUnit");
+                unit.SelectedIndex = 1;
+                Assert.Equal(new[] { "Length(mm)", "X(mm)", "Y(mm)" }, new[] { list.Columns[7].Text, list.Columns[8].Text, list.Columns[9].Text });
+                Assert.Equal(new[] { "500.000", "250.000", "0.000" }, Cells(list.Items[0], 7, 3));
+                Assert.Equal(new[] { "Error", "Error", "Error" }, Cells(list.Items[1], 8, 3));
+
+                unit.SelectedIndex = 2;
+                Assert.Equal("Length(inch)", list.Columns[7].Text);
+                Assert.Equal(new[] { "19.685", "9.843" }, Cells(list.Items[0], 7, 2));
+            }
+        }
+
+        private static string[] Cells(ListViewItem Item, int First, int Count)
+        {
+            string[] cells = new string[Count];
+            for (int i = 0; i < Count; i++) cells[i] = Item.SubItems[First + i].Text;
+            return cells;
+        }
+    }
+}
