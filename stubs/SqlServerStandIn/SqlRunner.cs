@@ -7,6 +7,8 @@
 //   batches of several statements separated by ';', and sp_executesql parameters (@name).
 // Result columns take their TDS type from the declared column type (int, numeric(p,s), datetime, date, text...);
 // columns without one (COUNT(*)) from their values. SQLite errors go back as SQL Server's error numbers.
+// Known differences from SQL Server: text in user tables compares case-sensitively, and '=' on a TEXT column is
+// accepted (SQL Server refuses it with Msg 402); a batch stops at its first error.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
