@@ -146,13 +146,14 @@ namespace IPISystem.Tests
                 System.Windows.Forms.Timer timeout = FormTools.Field<System.Windows.Forms.Timer>(dlg, "Timer_CmdSendResult");
                 timeout.Start();
                 DTU_Param reply = new DTU_Param();
-                reply.m_DtuName = "U009";
+                reply.m_DtuName = "U001";
+                reply.m_DateStr = "U009";
                 List<string> shown = FormTools.CloseMessageBoxes(() => dlg.SetCMDExecuteResult("811", reply));
                 Assert.Equal(new List<string> { "Collector Name Read OK!" }, shown);
                 Assert.Equal("U009", FormTools.Field<TextBox>(dlg, "TxtCurrent_CollectorName").Text);
                 Assert.False(timeout.Enabled);
 
-                reply.m_IsDataDamaged = true;
+                reply.m_DateStr = "FAIL";
                 shown = FormTools.CloseMessageBoxes(() => dlg.SetCMDExecuteResult("812", reply));
                 Assert.Equal(new List<string> { "Collector Name Set Failure!" }, shown);
                 dlg.Hide();

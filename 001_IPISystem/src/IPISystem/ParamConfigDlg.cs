@@ -292,7 +292,8 @@ namespace IPISystem
       errorProvider1.Clear();
     }
 
-    // 父視窗傳回指令執行結果: 011/811 讀取名稱, 012/812 設定名稱, 其餘為無法送出的原因
+    // 父視窗傳回指令執行結果: 811 讀取名稱, 812 設定名稱, 其餘為無法送出的原因
+    // MainFrame passes a reply's value (the name read, or OK / FAIL) in m_DateStr.
     public void SetCMDExecuteResult(String CMDStr, DTU_Param DtuParamItem)
     {
       // The answer has come, so the 8 s timeout must not report a send failure as well.
@@ -315,11 +316,10 @@ namespace IPISystem
         case "Necly":
           MessageBox.Show(ShowLanguage.m_ErrorMsg_NotMatched, ShowLanguage.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
           break;
-        case "011":
         case "811":
-          if (IsDataOK && (DtuParamItem.m_DtuName != ""))
+          if (IsDataOK && (DtuParamItem.m_DateStr != ""))
           {
-            this.TxtCurrent_CollectorName.Text = DtuParamItem.m_DtuName;
+            this.TxtCurrent_CollectorName.Text = DtuParamItem.m_DateStr;
             MessageBox.Show(ShowLanguage.m_CMDMsg_ReadOK_CollectorAddress, ShowLanguage.m_CMDMsg_Title_OK, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
           else
@@ -327,9 +327,8 @@ namespace IPISystem
             MessageBox.Show(ShowLanguage.m_CMDMsg_ReadFailure_CollectorAddress, ShowLanguage.m_CMDMsg_Title_Failure, MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
           break;
-        case "012":
         case "812":
-          if (IsDataOK)
+          if (IsDataOK && (DtuParamItem.m_DateStr == "OK"))
           {
             MessageBox.Show(ShowLanguage.m_CMDMsg_SetOK_CollectorAddress, ShowLanguage.m_CMDMsg_Title_OK, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
