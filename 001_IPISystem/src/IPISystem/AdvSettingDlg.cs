@@ -43,12 +43,11 @@ namespace IPISystem
             // m_LanguageType to -1, so the first call always applies them.
             if (m_LanguageType != LanguageType)
             {
-                m_LanguageType = LanguageType;  //0=繁体中文 1=简体中文 2=English
+                m_LanguageType = LanguageType;  //0=English 1=Chinese
                 m_SystemLanguage = new SystemLanguage(LanguageType);
-                // Only 0 selects traditional Chinese here; any other value, 2 included, selects
-                // the simplified Chinese type for buttons and message boxes.
-                m_SystemLanguage.m_LanguageType = LanguageType != 0 ? global::IPISystem.LanguageType.Language_SimpleChinese : global::IPISystem.LanguageType.Language_TraditionalChinese;//控制按钮及消息提示框
-                m_SystemLanguage.SetLanguageType(LanguageType != 0 ? global::IPISystem.LanguageType.Language_SimpleChinese : global::IPISystem.LanguageType.Language_TraditionalChinese);//控制UI
+                // 0 selects English; any other value selects Chinese, as in MainFrame.
+                m_SystemLanguage.m_LanguageType = LanguageType != 0 ? global::IPISystem.LanguageType.Chinese : global::IPISystem.LanguageType.English;//控制按钮及消息提示框
+                m_SystemLanguage.SetLanguageType(LanguageType != 0 ? global::IPISystem.LanguageType.Chinese : global::IPISystem.LanguageType.English);//控制UI
 
                 this.Text = m_SystemLanguage.m_AdvSettingDlgLanguage.m_Title;
 
@@ -270,11 +269,11 @@ namespace IPISystem
         }
 
 
-        private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, String SelectedStr)
+        private void LoadComboBoxSelectedIndex(ComboBox CbBControlItem, int SelectedIndex)
         {
             // When the stored unit is not in the list, the first item ("°") is selected instead of
             // leaving no selection.
-            int t_SelectedIndex  = CbBControlItem.Items.IndexOf(SelectedStr);
+            int t_SelectedIndex  = SelectedIndex < CbBControlItem.Items.Count ? SelectedIndex : -1;
             if (t_SelectedIndex < 0) //嘗試用原來的值,若仍是無法得到搜尋值時，指定為第一個索引值
             {
                 t_SelectedIndex = 0;
@@ -602,6 +601,51 @@ namespace IPISystem
             // The field text is selected and focused so the user can retype it at once.
             TextBoxParam.SelectAll();
             TextBoxParam.Focus();
+        }
+
+
+        //檢查整數是否在範圍內 (ChangeSetting 以 Convert.ToInt32 轉換)
+        private Boolean IsValidData_InRange(TextBox TextBoxParam, int MinValue, int MaxValue, String ValueName)
+        {
+            int t_Value;
+            if (TextBoxParam.Text.Trim().Equals(""))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_NullData);
+                return false;
+            }
+            if (!int.TryParse(TextBoxParam.Text.Trim(), out t_Value))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_DataFormat);
+                return false;
+            }
+            if (t_Value < MinValue || t_Value > MaxValue)
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + String.Format(m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+                return false;
+            }
+            return true;
+        }
+
+        //檢查浮點數是否在範圍內 (ChangeSetting 以 Convert.ToSingle 轉換)
+        private Boolean IsValidData_InRange(TextBox TextBoxParam, float MinValue, float MaxValue, String ValueName)
+        {
+            float t_Value;
+            if (TextBoxParam.Text.Trim().Equals(""))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_NullData);
+                return false;
+            }
+            if (!float.TryParse(TextBoxParam.Text.Trim(), out t_Value))
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_DataFormat);
+                return false;
+            }
+            if (t_Value < MinValue || t_Value > MaxValue)
+            {
+                SetErrorDisplay(TextBoxParam, ValueName + String.Format(m_SystemLanguage.m_AdvSettingDlgLanguage.m_ErrorMsg_OutOfRange, MinValue, MaxValue));
+                return false;
+            }
+            return true;
         }
     }
 }
