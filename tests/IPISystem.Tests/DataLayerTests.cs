@@ -4,6 +4,9 @@ using System.Data.SQLite;
 using System.IO;
 using Xunit;
 
+// The forms and the working folder are shared by the whole process: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace IPISystem.Tests
 {
     /// <summary>
