@@ -285,12 +285,13 @@ namespace CollectorStandIn
 
         /// <summary>
         /// The name goes alone, with a pause before anything follows: the program reads a frame that
-        /// shares a chunk with the name only when the next chunk comes.
+        /// shares a chunk with the name only when the next chunk comes (under Mono its accept can
+        /// take a second or more).
         /// </summary>
         void SendName()
         {
             Send("DTU_NAME:" + m_Collector.m_Name);
-            Thread.Sleep(500);
+            Thread.Sleep(2000);
         }
 
         void Send(string Text)
