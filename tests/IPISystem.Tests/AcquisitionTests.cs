@@ -33,6 +33,9 @@ namespace IPISystem.Tests
 
         public AcquisitionTests()
         {
+            // The first control would put a WinForms context on xunit's thread; xunit's own
+            // continuation after the test could then wait for a message loop that no longer runs.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Directory.CreateDirectory(m_Dir);
             Directory.SetCurrentDirectory(m_Dir);
             WriteSilentWav(Path.Combine(m_Dir, "Alarm.wav"));
@@ -54,9 +57,15 @@ namespace IPISystem.Tests
 
         public void Dispose()
         {
+            // All are killed before any is waited for: a child started later holds the earlier
+            // ones' output pipes open (Mono lets them inherit), and Mono's wait reads to the end.
             foreach (Process process in m_Processes)
             {
-                try { if (!process.HasExited) process.Kill(); process.WaitForExit(5000); } catch (InvalidOperationException) { }
+                try { if (!process.HasExited) process.Kill(); } catch (InvalidOperationException) { }
+            }
+            foreach (Process process in m_Processes)
+            {
+                process.WaitForExit(5000);
                 process.Dispose();
             }
             m_Frame.Close();
@@ -65,6 +74,7 @@ namespace IPISystem.Tests
             SQLiteConnection.ClearAllPools();
             Directory.SetCurrentDirectory(m_OldDir);
             try { Directory.Delete(m_Dir, true); } catch (IOException) { }
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         private static IEnumerable<Form> OpenForms()
@@ -126,10 +136,28 @@ namespace IPISystem.Tests
             info.RedirectStandardError = true;
             Process process = Process.Start(info);
             m_Processes.Add(process);
-            process.OutputDataReceived += (s, e) => { lock (m_Output) m_Output.AppendLine(e.Data); };
-            process.ErrorDataReceived += (s, e) => { lock (m_Output) m_Output.AppendLine(e.Data); };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
+            // Own threads read the output: under Mono, BeginOutputReadLine holds pool threads in
+            // blocking reads, and the starved pool then delays the listener's accept, the mail
+            // sending and the test runner itself.
+            foreach (StreamReader reader in new[] { process.StandardOutput, process.StandardError })
+            {
+                Thread thread = new Thread(() => CopyOutput(reader));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+        }
+
+        private void CopyOutput(StreamReader reader)
+        {
+            try
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    lock (m_Output) m_Output.AppendLine(line);
+                }
+            }
+            catch (Exception) { }
         }
 
         private static string StandInExe
@@ -207,6 +235,8 @@ namespace IPISystem.Tests
             Assert.True(Get<ListView>(m_Frame, "Lvw_AlarmRecord").Items.Count >= 4);
             Assert.True(Get<Label>(m_Frame, "label_AlarmInfor").Visible);
             Assert.True(Pump(() => Output().Contains("Subject: Alarm!!!"), 15000), Get<ToolStripStatusLabel>(m_Frame, "TSSL_Label_MailError").Text + Output());
+            // No more mail while the dialog is tried: each push would send one.
+            setting.SetMailAlarmEnabled(0);
 
             // The DTU dialog: each command goes to the DTU by name and its reply sets the status.
             Get<ToolStripMenuItem>(m_Frame, "MenuBtnDtuSetting").PerformClick();
@@ -226,7 +256,7 @@ namespace IPISystem.Tests
             Get<TextBox>(dlg, "TxtLength_1").Text = "2.5";
             click("BtnSetParam", language.m_label_CMDStatus_SetOK_Param1);
             click("BtnSetRTC", language.m_label_CMDStatus_SetOK_RTC);
-            Get<TextBox>(dlg, "TxtNew_IntervalTime").Text = "1";
+            Get<TextBox>(dlg, "TxtNew_IntervalTime").Text = "30";
             click("BtnSet_IntervalTime", language.m_label_CMDStatus_SetOK_Interval);
             click("BtnRead_SensorAddress", language.m_label_CMDStatus_ReadOK_SensorAddress);
             Get<TextBox>(dlg, "TxtCurrent_SensorAddress").Text = "3";
@@ -242,7 +272,7 @@ namespace IPISystem.Tests
             Assert.Equal("3.60", Get<TextBox>(dlg, "TxtVoltage_VAndT").Text);
             // The stand-in keeps what was set: the new length and the interval come back.
             click("BtnReadParam", language.m_label_CMDStatus_ReadOK_Param);
-            Assert.Equal("1", Get<TextBox>(dlg, "TxtCurrent_IntervalTime").Text);
+            Assert.Equal("30", Get<TextBox>(dlg, "TxtCurrent_IntervalTime").Text);
             Assert.Equal(2.5f, float.Parse(Get<TextBox>(dlg, "TxtLength_1").Text));
             dlg.Close();
         }
