@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static IPISystem.Tests.FormTest;
 
 namespace IPISystem.Tests
 {
@@ -44,27 +45,6 @@ namespace IPISystem.Tests
             SQLiteConnection.ClearAllPools();
             Directory.SetCurrentDirectory(m_OldDir);
             try { Directory.Delete(m_Dir, true); } catch (IOException) { }
-        }
-
-        private static IEnumerable<Form> OpenForms()
-        {
-            foreach (Form form in Application.OpenForms)
-                yield return form;
-        }
-
-        private static T Get<T>(object item, string name)
-        {
-            return (T)item.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         private static BaseLineData Row(string collector, string channel, int minute, bool isDefault, float x)

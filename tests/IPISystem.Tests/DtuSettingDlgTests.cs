@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static IPISystem.Tests.FormTest;
 
 namespace IPISystem.Tests
 {
@@ -65,49 +66,6 @@ namespace IPISystem.Tests
             SQLiteConnection.ClearAllPools();
             Directory.SetCurrentDirectory(m_OldDir);
             try { Directory.Delete(m_Dir, true); } catch (IOException) { }
-        }
-
-        private static IEnumerable<Form> OpenForms()
-        {
-            foreach (Form form in Application.OpenForms)
-                yield return form;
-        }
-
-        // MainFrame checks its alarm sound at start and stops on a message box without one.
-        private static void WriteSilentWav(string path)
-        {
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                int dataLength = 1600;
-                w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + dataLength); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-                w.Write(Encoding.ASCII.GetBytes("data")); w.Write(dataLength); w.Write(new byte[dataLength]);
-            }
-        }
-
-        private static FieldInfo Field(object item, string name)
-        {
-            return item.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-        }
-
-        private static T Get<T>(object item, string name)
-        {
-            return (T)Field(item, name).GetValue(item);
-        }
-
-        private static void Set(object item, string name, object value)
-        {
-            Field(item, name).SetValue(item, value);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         private T Control<T>(string name)

@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static IPISystem.Tests.FormTest;
 
 namespace IPISystem.Tests
 {
@@ -25,15 +26,6 @@ namespace IPISystem.Tests
         {
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(m_Dir, true); } catch (IOException) { }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         private Setting MailSetting(int Port)

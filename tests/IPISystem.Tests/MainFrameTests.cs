@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static IPISystem.Tests.FormTest;
 
 namespace IPISystem.Tests
 {
@@ -42,17 +43,6 @@ namespace IPISystem.Tests
             try { Directory.Delete(m_Dir, true); } catch (IOException) { }
         }
 
-        private static void WriteSilentWav(string path)
-        {
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                int dataLength = 1600;
-                w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + dataLength); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-                w.Write(Encoding.ASCII.GetBytes("data")); w.Write(dataLength); w.Write(new byte[dataLength]);
-            }
-        }
-
         /// <summary>
         /// Any open window but the main one and its known dialogs is a message box: its texts are
         /// kept and it is answered Yes.
@@ -77,30 +67,6 @@ namespace IPISystem.Tests
                 // The program reads the answer of Yes/No boxes only.
                 form.DialogResult = DialogResult.Yes;
             }
-        }
-
-        private static IEnumerable<Form> OpenForms()
-        {
-            foreach (Form form in Application.OpenForms)
-            {
-                yield return form;
-            }
-        }
-
-        private static T Get<T>(object item, string name)
-        {
-            return (T)item.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(item);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Application.DoEvents();
         }
 
         private static MainFrame ShowFrame()
