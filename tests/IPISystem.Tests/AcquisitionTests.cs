@@ -38,12 +38,12 @@ namespace IPISystem.Tests
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Directory.CreateDirectory(m_Dir);
             Directory.SetCurrentDirectory(m_Dir);
-            WriteSilentWav(Path.Combine(m_Dir, "Alarm.wav"));
+            FormTest.WriteSilentWav(Path.Combine(m_Dir, "Alarm.wav"));
             // Message boxes (the frame asks before it exits) are answered Yes.
             m_AnswerTimer.Interval = 50;
             m_AnswerTimer.Tick += delegate
             {
-                foreach (Form form in new List<Form>(OpenForms()))
+                foreach (Form form in new List<Form>(FormTest.OpenForms()))
                 {
                     if (form.GetType().Name.Contains("MessageBox"))
                         form.DialogResult = DialogResult.Yes;
@@ -52,7 +52,7 @@ namespace IPISystem.Tests
             m_AnswerTimer.Start();
             m_Frame = new MainFrame();
             m_Frame.Show();
-            Pump(() => m_Frame.Visible, 10000);
+            FormTest.Pump(() => m_Frame.Visible, 10000);
         }
 
         public void Dispose()
@@ -69,55 +69,12 @@ namespace IPISystem.Tests
                 process.Dispose();
             }
             m_Frame.Close();
-            Pump(() => m_Frame.IsDisposed, 10000);
+            FormTest.Pump(() => m_Frame.IsDisposed, 10000);
             m_AnswerTimer.Stop();
             SQLiteConnection.ClearAllPools();
             Directory.SetCurrentDirectory(m_OldDir);
             try { Directory.Delete(m_Dir, true); } catch (IOException) { }
             WindowsFormsSynchronizationContext.AutoInstall = true;
-        }
-
-        private static IEnumerable<Form> OpenForms()
-        {
-            foreach (Form form in Application.OpenForms)
-                yield return form;
-        }
-
-        private static void WriteSilentWav(string path)
-        {
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                int dataLength = 1600;
-                w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + dataLength); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-                w.Write(Encoding.ASCII.GetBytes("data")); w.Write(dataLength); w.Write(new byte[dataLength]);
-            }
-        }
-
-        private static T Get<T>(object item, string name)
-        {
-            return (T)item.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(item);
-        }
-
-        private static bool Pump(Func<bool> done, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Application.DoEvents();
-            return done();
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         private string Output()
@@ -170,8 +127,8 @@ namespace IPISystem.Tests
         /// </summary>
         private List<string> TableRows(int index)
         {
-            DataShowControl control = Get<List<DataShowControl>>(m_Frame, "m_ListDataShowControl")[index];
-            DataTable table = (DataTable)Get<BindingSource>(control, "m_BindingSource").DataSource;
+            DataShowControl control = FormTest.Get<List<DataShowControl>>(m_Frame, "m_ListDataShowControl")[index];
+            DataTable table = (DataTable)FormTest.Get<BindingSource>(control, "m_BindingSource").DataSource;
             List<string> rows = new List<string>();
             foreach (DataRow row in table.Rows)
                 rows.Add(row[2] + " " + row[3] + " " + row[5] + " " + row[7]);
@@ -198,9 +155,9 @@ namespace IPISystem.Tests
         [Fact]
         public void Tcp_PushedReadings_ShowAreRecordedAndAlarmByMail_AndEveryDtuCommandIsAnswered()
         {
-            int smtpPort = FreePort();
+            int smtpPort = FormTest.FreePort();
             Start("python3", "-u -m smtpd -n -c DebuggingServer 127.0.0.1:" + smtpPort);
-            Setting setting = Get<Setting>(m_Frame, "m_Setting");
+            Setting setting = FormTest.Get<Setting>(m_Frame, "m_Setting");
             setting.SetThresholdAlarmEnabled(1);
             setting.SetThresholdUnitIndex(0);
             setting.SetThreshold_X(0.0001f);
@@ -214,66 +171,66 @@ namespace IPISystem.Tests
             setting.SetEmailPassword("secret");
             setting.SetEmailAddress_SendTo("watch@example.com");
 
-            int port = FreePort();
-            Get<TextBox>(m_Frame, "TxtDeviceIP").Text = "127.0.0.1";
-            Get<TextBox>(m_Frame, "TxtDevicePort").Text = port.ToString();
-            Get<Button>(m_Frame, "BtnStartServer_Internet").PerformClick();
-            Assert.True(Get<bool>(m_Frame, "m_IsConnected_TcpListener"));
+            int port = FormTest.FreePort();
+            FormTest.Get<TextBox>(m_Frame, "TxtDeviceIP").Text = "127.0.0.1";
+            FormTest.Get<TextBox>(m_Frame, "TxtDevicePort").Text = port.ToString();
+            FormTest.Get<Button>(m_Frame, "BtnStartServer_Internet").PerformClick();
+            Assert.True(FormTest.Get<bool>(m_Frame, "m_IsConnected_TcpListener"));
             Start("mono", "\"" + StandInExe + "\" tcp --host 127.0.0.1 --port " + port + " --collectors U001 --missing U001:P001:2 --interval 2 --seconds");
 
             // Both channels' pushes: 3 sensors on P001 (sensor 2 missing), 2 on P002. (When the
             // program accepts late, the first push shares a chunk with the DTU's name and is read
             // with the next push.)
-            Assert.True(Pump(() => Get<List<DataShowControl>>(m_Frame, "m_ListDataShowControl").Count > 0 && TableRows(0).Count == 5, 20000), Output());
+            Assert.True(FormTest.Pump(() => FormTest.Get<List<DataShowControl>>(m_Frame, "m_ListDataShowControl").Count > 0 && TableRows(0).Count == 5, 20000), Output());
             List<string> rows = TableRows(0);
             Assert.Contains("U001 P001 2 Error", rows);
             Assert.Equal(3, rows.FindAll(r => r.StartsWith("U001 P001")).Count);
-            Assert.Equal("U001", Get<TextBox>(m_Frame, "TxtCurrentName_Collector").Text);
+            Assert.Equal("U001", FormTest.Get<TextBox>(m_Frame, "TxtCurrentName_Collector").Text);
             Assert.True(RecordCount("U001", "P001") >= 3);
             Assert.True(RecordCount("U001", "P002") >= 2);
             // Every sensor with a reading passes the X threshold (the missing one raises nothing).
-            Assert.True(Get<ListView>(m_Frame, "Lvw_AlarmRecord").Items.Count >= 4);
-            Assert.True(Get<Label>(m_Frame, "label_AlarmInfor").Visible);
-            Assert.True(Pump(() => Output().Contains("Subject: Alarm!!!"), 15000), Get<ToolStripStatusLabel>(m_Frame, "TSSL_Label_MailError").Text + Output());
+            Assert.True(FormTest.Get<ListView>(m_Frame, "Lvw_AlarmRecord").Items.Count >= 4);
+            Assert.True(FormTest.Get<Label>(m_Frame, "label_AlarmInfor").Visible);
+            Assert.True(FormTest.Pump(() => Output().Contains("Subject: Alarm!!!"), 15000), FormTest.Get<ToolStripStatusLabel>(m_Frame, "TSSL_Label_MailError").Text + Output());
             // No more mail while the dialog is tried: each push would send one.
             setting.SetMailAlarmEnabled(0);
 
             // The DTU dialog: each command goes to the DTU by name and its reply sets the status.
-            Get<ToolStripMenuItem>(m_Frame, "MenuBtnDtuSetting").PerformClick();
-            DtuSettingDlg dlg = Get<DtuSettingDlg>(m_Frame, "m_DtuSettingDlg");
-            Pump(() => dlg.Visible, 5000);
-            DtuSettingDlgLanguage language = Get<SystemLanguage>(dlg, "m_SystemLanguage").m_DtuSettingDlgLanguage;
-            Label status = Get<Label>(dlg, "label_CMDStatus");
-            Assert.Equal("U001", Get<ComboBox>(dlg, "CbBCollector").SelectedItem);
+            FormTest.Get<ToolStripMenuItem>(m_Frame, "MenuBtnDtuSetting").PerformClick();
+            DtuSettingDlg dlg = FormTest.Get<DtuSettingDlg>(m_Frame, "m_DtuSettingDlg");
+            FormTest.Pump(() => dlg.Visible, 5000);
+            DtuSettingDlgLanguage language = FormTest.Get<SystemLanguage>(dlg, "m_SystemLanguage").m_DtuSettingDlgLanguage;
+            Label status = FormTest.Get<Label>(dlg, "label_CMDStatus");
+            Assert.Equal("U001", FormTest.Get<ComboBox>(dlg, "CbBCollector").SelectedItem);
             Action<string, string> click = (button, expected) =>
             {
-                Get<Button>(dlg, button).PerformClick();
-                Assert.True(Pump(() => status.Text == expected, 8000), button + ": " + status.Text + "\n" + Output());
+                FormTest.Get<Button>(dlg, button).PerformClick();
+                Assert.True(FormTest.Pump(() => status.Text == expected, 8000), button + ": " + status.Text + "\n" + Output());
             };
             click("BtnReadData", language.m_label_CMDStatus_ReadOK_Data);
             click("BtnReadParam", language.m_label_CMDStatus_ReadOK_Param);
-            Assert.Equal("2", Get<TextBox>(dlg, "TxtCurrent_IntervalTime").Text);
-            Get<TextBox>(dlg, "TxtLength_1").Text = "2.5";
+            Assert.Equal("2", FormTest.Get<TextBox>(dlg, "TxtCurrent_IntervalTime").Text);
+            FormTest.Get<TextBox>(dlg, "TxtLength_1").Text = "2.5";
             click("BtnSetParam", language.m_label_CMDStatus_SetOK_Param1);
             click("BtnSetRTC", language.m_label_CMDStatus_SetOK_RTC);
-            Get<TextBox>(dlg, "TxtNew_IntervalTime").Text = "30";
+            FormTest.Get<TextBox>(dlg, "TxtNew_IntervalTime").Text = "30";
             click("BtnSet_IntervalTime", language.m_label_CMDStatus_SetOK_Interval);
             click("BtnRead_SensorAddress", language.m_label_CMDStatus_ReadOK_SensorAddress);
-            Get<TextBox>(dlg, "TxtCurrent_SensorAddress").Text = "3";
-            Get<TextBox>(dlg, "TxtNew_SensorAddress").Text = "9";
+            FormTest.Get<TextBox>(dlg, "TxtCurrent_SensorAddress").Text = "3";
+            FormTest.Get<TextBox>(dlg, "TxtNew_SensorAddress").Text = "9";
             click("BtnSet_SensorAddress", language.m_label_CMDStatus_SetOK_SensorAddress);
-            Get<TextBox>(dlg, "TxtCurrent_SensorAddress").Text = "3";
+            FormTest.Get<TextBox>(dlg, "TxtCurrent_SensorAddress").Text = "3";
             click("BtnSet_SensorAddress", language.m_label_CMDStatus_SetFailure_SensorAddress);
-            Get<TextBox>(dlg, "TxtVoltage_VAndT").Text = "3.6";
-            Get<TextBox>(dlg, "TxtTemperature_VAndT").Text = "21.5";
+            FormTest.Get<TextBox>(dlg, "TxtVoltage_VAndT").Text = "3.6";
+            FormTest.Get<TextBox>(dlg, "TxtTemperature_VAndT").Text = "21.5";
             click("BtnSet_VAndT", language.m_label_CMDStatus_SetOK_VAndT);
-            Get<TextBox>(dlg, "TxtVoltage_VAndT").Text = "";
+            FormTest.Get<TextBox>(dlg, "TxtVoltage_VAndT").Text = "";
             click("BtnRead_VAndT", language.m_label_CMDStatus_ReadOK_VAndT);
-            Assert.Equal("3.60", Get<TextBox>(dlg, "TxtVoltage_VAndT").Text);
+            Assert.Equal("3.60", FormTest.Get<TextBox>(dlg, "TxtVoltage_VAndT").Text);
             // The stand-in keeps what was set: the new length and the interval come back.
             click("BtnReadParam", language.m_label_CMDStatus_ReadOK_Param);
-            Assert.Equal("30", Get<TextBox>(dlg, "TxtCurrent_IntervalTime").Text);
-            Assert.Equal(2.5f, float.Parse(Get<TextBox>(dlg, "TxtLength_1").Text));
+            Assert.Equal("30", FormTest.Get<TextBox>(dlg, "TxtCurrent_IntervalTime").Text);
+            Assert.Equal(2.5f, float.Parse(FormTest.Get<TextBox>(dlg, "TxtLength_1").Text));
             dlg.Close();
         }
 
@@ -285,18 +242,18 @@ namespace IPISystem.Tests
             string link = Path.Combine(m_Dir, "ttyIPI0");
             // socat splits its address at commas unless they stand in double quotes.
             Start("socat", "pty,link=" + link + ",rawer 'EXEC:mono \"" + StandInExe + "\" serial --collectors \"U001,U002\"'");
-            Assert.True(Pump(() => File.Exists(link), 10000), Output());
+            Assert.True(FormTest.Pump(() => File.Exists(link), 10000), Output());
 
-            Get<RadioButton>(m_Frame, "RtnSerialPort").PerformClick();
-            ComboBox portNames = Get<ComboBox>(m_Frame, "CbBSerialPortName");
+            FormTest.Get<RadioButton>(m_Frame, "RtnSerialPort").PerformClick();
+            ComboBox portNames = FormTest.Get<ComboBox>(m_Frame, "CbBSerialPortName");
             portNames.Items.Add(link);
             portNames.SelectedIndex = portNames.Items.Count - 1;
-            Get<Button>(m_Frame, "BtnOpenPort_SerialPort").PerformClick();
-            Assert.True(Get<bool>(m_Frame, "m_IsConnected_SerialPort"), Output());
-            Get<Button>(m_Frame, "BtnStartRead_SerialPort").PerformClick();
+            FormTest.Get<Button>(m_Frame, "BtnOpenPort_SerialPort").PerformClick();
+            Assert.True(FormTest.Get<bool>(m_Frame, "m_IsConnected_SerialPort"), Output());
+            FormTest.Get<Button>(m_Frame, "BtnStartRead_SerialPort").PerformClick();
 
             // The first sweep polls U001..U032 on P001 and P002; U001 and U002 answer.
-            Assert.True(Pump(() => TableRows(0).Count == 5 && TableRows(1).Count == 5, 20000), string.Join("|", TableRows(0)) + "\n" + Output());
+            Assert.True(FormTest.Pump(() => TableRows(0).Count == 5 && TableRows(1).Count == 5, 20000), string.Join("|", TableRows(0)) + "\n" + Output());
             Assert.Contains(TableRows(1), r => r.StartsWith("U002 P002 2 "));
             Assert.Empty(TableRows(2));
             Assert.Equal(3, RecordCount("U002", "P001"));
@@ -304,16 +261,16 @@ namespace IPISystem.Tests
 
             // The collector name is read in the collector parameter dialog (the DTU dialog keeps
             // its name group hidden); the answer comes in a message box.
-            Get<ToolStripMenuItem>(m_Frame, "MenuBtnParamConfig").PerformClick();
-            ParamConfigDlg paramDlg = Get<ParamConfigDlg>(m_Frame, "m_ParamConfigDlg");
-            Assert.True(Pump(() => paramDlg.Visible, 5000));
-            Get<Button>(paramDlg, "BtnRead_CollectorName").PerformClick();
-            Assert.True(Pump(() => Get<TextBox>(paramDlg, "TxtCurrent_CollectorName").Text == "U001", 8000), Output());
+            FormTest.Get<ToolStripMenuItem>(m_Frame, "MenuBtnParamConfig").PerformClick();
+            ParamConfigDlg paramDlg = FormTest.Get<ParamConfigDlg>(m_Frame, "m_ParamConfigDlg");
+            Assert.True(FormTest.Pump(() => paramDlg.Visible, 5000));
+            FormTest.Get<Button>(paramDlg, "BtnRead_CollectorName").PerformClick();
+            Assert.True(FormTest.Pump(() => FormTest.Get<TextBox>(paramDlg, "TxtCurrent_CollectorName").Text == "U001", 8000), Output());
             paramDlg.Close();
 
-            Get<Button>(m_Frame, "BtnStartRead_SerialPort").PerformClick();
-            Get<Button>(m_Frame, "BtnOpenPort_SerialPort").PerformClick();
-            Assert.False(Get<bool>(m_Frame, "m_IsConnected_SerialPort"));
+            FormTest.Get<Button>(m_Frame, "BtnStartRead_SerialPort").PerformClick();
+            FormTest.Get<Button>(m_Frame, "BtnOpenPort_SerialPort").PerformClick();
+            Assert.False(FormTest.Get<bool>(m_Frame, "m_IsConnected_SerialPort"));
         }
     }
 }
