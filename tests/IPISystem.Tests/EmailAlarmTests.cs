@@ -91,11 +91,23 @@ namespace IPISystem.Tests
                 dlg.SetupLanguage(0);
                 dlg.Show();
                 FormTools.Field<TabControl>(dlg, "TabControl_Alarm").SelectedIndex = 2;
-                List<string> shown = FormTools.CloseMessageBoxes(() =>
+                // Mono's WinForms context posts to the first thread that used it, which need not
+                // be this one: without a context the result comes on a pool thread.
+                System.Threading.SynchronizationContext saved = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                List<string> shown;
+                try
                 {
-                    FormTools.Field<Button>(dlg, "BtnMailTest").PerformClick();
-                    FormTools.PumpUntil(() => false, 3000);
-                });
+                    shown = FormTools.CloseMessageBoxes(() =>
+                    {
+                        FormTools.Field<Button>(dlg, "BtnMailTest").PerformClick();
+                        FormTools.PumpUntil(() => false, 3000);
+                    });
+                }
+                finally
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(saved);
+                }
                 Assert.Single(shown);
                 Assert.StartsWith("[Mail Test]: ", shown[0]);
                 Assert.DoesNotContain("Mail Sent Successfully", shown[0]);

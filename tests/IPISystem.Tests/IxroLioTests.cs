@@ -72,7 +72,12 @@ namespace IPISystem.Tests
 
         private static Form WaitWindow()
         {
-            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Please Wait" && f.Visible);
+            // The window's own thread adds it to and removes it from the list while it is read.
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Please Wait" && f.Visible); }
+                catch (InvalidOperationException) { }
+            }
         }
 
         private static bool WaitFor(Func<bool> Condition)
