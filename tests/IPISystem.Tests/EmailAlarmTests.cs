@@ -67,7 +67,7 @@ namespace IPISystem.Tests
                     Assert.True(alarm.SendMail("Alarm!!!", "U001 P001 X over threshold", ref error), error);
 
                     Func<string> text = () => { lock (output) return output.ToString(); };
-                    FormTools.PumpUntil(() => text().Contains("END MESSAGE"), 15000);
+                    FormTest.Pump(() => text().Contains("END MESSAGE"), 15000);
                     Assert.Contains("Subject: Alarm!!!", text());
                     Assert.Contains("From: sender@example.com", text());
                     Assert.Contains("rcpt1@example.com", text());
@@ -90,7 +90,7 @@ namespace IPISystem.Tests
                 dlg.SetSetting(MailSetting(port));
                 dlg.SetupLanguage(0);
                 dlg.Show();
-                FormTools.Field<TabControl>(dlg, "TabControl_Alarm").SelectedIndex = 2;
+                FormTest.Get<TabControl>(dlg, "TabControl_Alarm").SelectedIndex = 2;
                 // Mono's WinForms context posts to the first thread that used it, which need not
                 // be this one: without a context the result comes on a pool thread.
                 System.Threading.SynchronizationContext saved = System.Threading.SynchronizationContext.Current;
@@ -98,10 +98,10 @@ namespace IPISystem.Tests
                 List<string> shown;
                 try
                 {
-                    shown = FormTools.CloseMessageBoxes(() =>
+                    shown = FormTest.CloseMessageBoxes(() =>
                     {
-                        FormTools.Field<Button>(dlg, "BtnMailTest").PerformClick();
-                        FormTools.PumpUntil(() => false, 3000);
+                        FormTest.Get<Button>(dlg, "BtnMailTest").PerformClick();
+                        FormTest.Pump(() => false, 3000);
                     });
                 }
                 finally

@@ -64,6 +64,38 @@ namespace IPISystem.Tests
             return done();
         }
 
+        /// <summary>
+        /// Runs Action while a timer closes every message box that opens; returns their texts.
+        /// </summary>
+        public static List<string> CloseMessageBoxes(Action Action)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in new List<Form>(OpenForms()))
+                {
+                    if (form.GetType().Name.Contains("MessageBox") && form.Visible)
+                    {
+                        texts.Add(MessageBoxText(form));
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { Action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        private static string MessageBoxText(Form Box)
+        {
+            // Mono's message box keeps its text in a private field named msgbox_text.
+            FieldInfo field = Box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field != null ? (string)field.GetValue(Box) : Box.Text;
+        }
+
         public static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);

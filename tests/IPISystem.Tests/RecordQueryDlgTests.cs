@@ -60,20 +60,20 @@ namespace IPISystem.Tests
                 dlg.SetSetting(setting, new DataBase_SQLServer(new IxroLio_API(), new Necly_PGSLT_API(), setting));
                 dlg.SetupLanguage(0);
                 dlg.Show();
-                FormTools.Field<DateTimePicker>(dlg, "DTP_Date").Value = new DateTime(2026, 1, 15);
-                FormTools.Field<DateTimePicker>(dlg, "DTP_Date_End").Value = new DateTime(2026, 2, 10);
-                FormTools.Field<DateTimePicker>(dlg, "DTP_Time").Value = DateTime.Today;
-                FormTools.Field<DateTimePicker>(dlg, "DTP_Time_End").Value = DateTime.Today.AddHours(23);
-                ListView list = FormTools.Field<ListView>(dlg, "Lvw_Data");
+                FormTest.Get<DateTimePicker>(dlg, "DTP_Date").Value = new DateTime(2026, 1, 15);
+                FormTest.Get<DateTimePicker>(dlg, "DTP_Date_End").Value = new DateTime(2026, 2, 10);
+                FormTest.Get<DateTimePicker>(dlg, "DTP_Time").Value = DateTime.Today;
+                FormTest.Get<DateTimePicker>(dlg, "DTP_Time_End").Value = DateTime.Today.AddHours(23);
+                ListView list = FormTest.Get<ListView>(dlg, "Lvw_Data");
 
-                FormTools.Field<Button>(dlg, "BtnQuery").PerformClick();
+                FormTest.Get<Button>(dlg, "BtnQuery").PerformClick();
                 Assert.Equal(2, list.Items.Count);
                 Assert.Equal("2026-01-20", list.Items[0].SubItems[1].Text);
                 Assert.Equal(new[] { "0.500", "30.000", "0.000", "21.0" }, Cells(list.Items[0], 7, 4));
                 Assert.Equal(new[] { "Error", "Error", "Error" }, Cells(list.Items[1], 8, 3));
 
                 // A unit change relabels the headers and runs the query again.
-                ComboBox unit = FormTools.Field<ComboBox>(dlg, "CbBUnit");
+                ComboBox unit = FormTest.Get<ComboBox>(dlg, "CbBUnit");
                 unit.SelectedIndex = 1;
                 Assert.Equal(new[] { "Length(mm)", "X(mm)", "Y(mm)" }, new[] { list.Columns[7].Text, list.Columns[8].Text, list.Columns[9].Text });
                 Assert.Equal(new[] { "500.000", "250.000", "0.000" }, Cells(list.Items[0], 7, 3));

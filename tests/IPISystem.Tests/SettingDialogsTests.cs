@@ -14,61 +14,6 @@ namespace IPISystem.Tests
     [CollectionDefinition("Dialogs", DisableParallelization = true)]
     public class DialogsCollection { }
 
-    internal static class FormTools
-    {
-        public static T Field<T>(object Owner, string Name)
-        {
-            return (T)Owner.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
-        }
-
-        /// <summary>
-        /// Runs Action while a timer closes every message box that opens; returns their texts.
-        /// </summary>
-        public static List<string> CloseMessageBoxes(Action Action)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in new List<Form>(EnumerateForms()))
-                {
-                    if (form.GetType().Name.Contains("MessageBox") && form.Visible)
-                    {
-                        texts.Add(MessageBoxText(form));
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try { Action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
-
-        public static void PumpUntil(Func<bool> Done, int Milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(Milliseconds);
-            while (!Done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        private static IEnumerable<Form> EnumerateForms()
-        {
-            foreach (Form form in Application.OpenForms) yield return form;
-        }
-
-        private static string MessageBoxText(Form Box)
-        {
-            // Mono's message box keeps its text in a private field named msgbox_text.
-            FieldInfo field = Box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return field != null ? (string)field.GetValue(Box) : Box.Text;
-        }
-    }
-
     [Collection("Dialogs")]
     public class SettingDialogsTests : IDisposable
     {
@@ -112,19 +57,19 @@ namespace IPISystem.Tests
                 dlg.SetSetting(settingPC, 0);
                 dlg.SetupLanguage(0);
                 dlg.Show();
-                FormTools.Field<TextBox>(dlg, "TxtCollectorName_3").Text = "K003";
-                FormTools.Field<CheckBox>(dlg, "ChkEnabled_32").Checked = false;
-                FormTools.Field<TextBox>(dlg, "TxtInterval").Text = "15";
-                List<string> shown = FormTools.CloseMessageBoxes(() => FormTools.Field<Button>(dlg, "BtnOK").PerformClick());
+                FormTest.Get<TextBox>(dlg, "TxtCollectorName_3").Text = "K003";
+                FormTest.Get<CheckBox>(dlg, "ChkEnabled_32").Checked = false;
+                FormTest.Get<TextBox>(dlg, "TxtInterval").Text = "15";
+                List<string> shown = FormTest.CloseMessageBoxes(() => FormTest.Get<Button>(dlg, "BtnOK").PerformClick());
                 Assert.Equal(new List<string> { "Collector Param: Save OK!" }, shown);
 
                 // A blank name stops the save and marks the box.
-                TextBox blank = FormTools.Field<TextBox>(dlg, "TxtCollectorName_5");
+                TextBox blank = FormTest.Get<TextBox>(dlg, "TxtCollectorName_5");
                 blank.Text = "  ";
-                FormTools.Field<TextBox>(dlg, "TxtInterval").Text = "20";
-                shown = FormTools.CloseMessageBoxes(() => FormTools.Field<Button>(dlg, "BtnOK").PerformClick());
+                FormTest.Get<TextBox>(dlg, "TxtInterval").Text = "20";
+                shown = FormTest.CloseMessageBoxes(() => FormTest.Get<Button>(dlg, "BtnOK").PerformClick());
                 Assert.Empty(shown);
-                Assert.Equal("Collector Name: Input Error!", FormTools.Field<ErrorProvider>(dlg, "errorProvider1").GetError(blank));
+                Assert.Equal("Collector Name: Input Error!", FormTest.Get<ErrorProvider>(dlg, "errorProvider1").GetError(blank));
                 dlg.Hide();
             }
 
@@ -143,18 +88,18 @@ namespace IPISystem.Tests
                 dlg.SetSetting(NewSettingPC(), 0);
                 dlg.SetupLanguage(0);
                 dlg.Show();
-                System.Windows.Forms.Timer timeout = FormTools.Field<System.Windows.Forms.Timer>(dlg, "Timer_CmdSendResult");
+                System.Windows.Forms.Timer timeout = FormTest.Get<System.Windows.Forms.Timer>(dlg, "Timer_CmdSendResult");
                 timeout.Start();
                 DTU_Param reply = new DTU_Param();
                 reply.m_DtuName = "U001";
                 reply.m_DateStr = "U009";
-                List<string> shown = FormTools.CloseMessageBoxes(() => dlg.SetCMDExecuteResult("811", reply));
+                List<string> shown = FormTest.CloseMessageBoxes(() => dlg.SetCMDExecuteResult("811", reply));
                 Assert.Equal(new List<string> { "Collector Name Read OK!" }, shown);
-                Assert.Equal("U009", FormTools.Field<TextBox>(dlg, "TxtCurrent_CollectorName").Text);
+                Assert.Equal("U009", FormTest.Get<TextBox>(dlg, "TxtCurrent_CollectorName").Text);
                 Assert.False(timeout.Enabled);
 
                 reply.m_DateStr = "FAIL";
-                shown = FormTools.CloseMessageBoxes(() => dlg.SetCMDExecuteResult("812", reply));
+                shown = FormTest.CloseMessageBoxes(() => dlg.SetCMDExecuteResult("812", reply));
                 Assert.Equal(new List<string> { "Collector Name Set Failure!" }, shown);
                 dlg.Hide();
             }
@@ -171,18 +116,18 @@ namespace IPISystem.Tests
                 dlg.SetSetting(setting);
                 dlg.SetupLanguage(0);
                 dlg.Show();
-                Assert.Equal(2, FormTools.Field<ComboBox>(dlg, "CbBUnit_Threshold_Condition").SelectedIndex);
+                Assert.Equal(2, FormTest.Get<ComboBox>(dlg, "CbBUnit_Threshold_Condition").SelectedIndex);
                 Assert.Equal("System Configuration", dlg.Text);
 
-                FormTools.Field<TextBox>(dlg, "TxtThreshold_X_Condition").Text = "2.5";
-                FormTools.Field<ComboBox>(dlg, "CbBUnit_Diff_Condition").SelectedIndex = 1;
-                FormTools.Field<CheckBox>(dlg, "ChkEnabled_Mail").Checked = true;
-                FormTools.Field<TextBox>(dlg, "TxtEmailAddress_Mail").Text = "sender@example.com";
-                FormTools.Field<TextBox>(dlg, "TxtEmailPassword_Mail").Text = "secret";
-                FormTools.Field<TextBox>(dlg, "TxtHostName_Mail").Text = "127.0.0.1";
-                FormTools.Field<TextBox>(dlg, "TxtHostPort_Mail").Text = "2525";
-                FormTools.Field<TextBox>(dlg, "TxtEmailAddress_SendTo").Text = "a@example.com\r\nb@example.com";
-                FormTools.Field<Button>(dlg, "BtnOK").PerformClick();
+                FormTest.Get<TextBox>(dlg, "TxtThreshold_X_Condition").Text = "2.5";
+                FormTest.Get<ComboBox>(dlg, "CbBUnit_Diff_Condition").SelectedIndex = 1;
+                FormTest.Get<CheckBox>(dlg, "ChkEnabled_Mail").Checked = true;
+                FormTest.Get<TextBox>(dlg, "TxtEmailAddress_Mail").Text = "sender@example.com";
+                FormTest.Get<TextBox>(dlg, "TxtEmailPassword_Mail").Text = "secret";
+                FormTest.Get<TextBox>(dlg, "TxtHostName_Mail").Text = "127.0.0.1";
+                FormTest.Get<TextBox>(dlg, "TxtHostPort_Mail").Text = "2525";
+                FormTest.Get<TextBox>(dlg, "TxtEmailAddress_SendTo").Text = "a@example.com\r\nb@example.com";
+                FormTest.Get<Button>(dlg, "BtnOK").PerformClick();
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 Assert.True(dlg.HasModified());
             }
@@ -206,19 +151,19 @@ namespace IPISystem.Tests
                 dlg.SetSetting(setting);
                 dlg.SetupLanguage(0);
                 dlg.Show();
-                ErrorProvider errors = FormTools.Field<ErrorProvider>(dlg, "errorProvider1");
+                ErrorProvider errors = FormTest.Get<ErrorProvider>(dlg, "errorProvider1");
 
-                TextBox port = FormTools.Field<TextBox>(dlg, "TxtHostPort_Mail");
+                TextBox port = FormTest.Get<TextBox>(dlg, "TxtHostPort_Mail");
                 port.Text = "65536";
-                FormTools.Field<Button>(dlg, "BtnOK").PerformClick();
+                FormTest.Get<Button>(dlg, "BtnOK").PerformClick();
                 Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
                 Assert.Equal("Port:The Data Is Out Of Range!\r\nData Range : 0～65535", errors.GetError(port));
-                Assert.Equal(2, FormTools.Field<TabControl>(dlg, "TabControl_Alarm").SelectedIndex);
+                Assert.Equal(2, FormTest.Get<TabControl>(dlg, "TabControl_Alarm").SelectedIndex);
 
                 port.Text = "25";
-                TextBox sensors = FormTools.Field<TextBox>(dlg, "TxtMaxCount_Sensor");
+                TextBox sensors = FormTest.Get<TextBox>(dlg, "TxtMaxCount_Sensor");
                 sensors.Text = "2.5";
-                FormTools.Field<Button>(dlg, "BtnOK").PerformClick();
+                FormTest.Get<Button>(dlg, "BtnOK").PerformClick();
                 Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
                 Assert.EndsWith("The Data Is In Wrong Format !", errors.GetError(sensors));
             }
@@ -235,13 +180,13 @@ namespace IPISystem.Tests
                 dlg.SetSetting(setting);
                 dlg.SetupLanguage(0);
                 dlg.Show();
-                Assert.Equal(2, FormTools.Field<ComboBox>(dlg, "CbBParityBit_SerialPort").SelectedIndex);
+                Assert.Equal(2, FormTest.Get<ComboBox>(dlg, "CbBParityBit_SerialPort").SelectedIndex);
 
-                FormTools.Field<ComboBox>(dlg, "CbBDataBit_SerialPort").SelectedIndex = 2;
-                FormTools.Field<ComboBox>(dlg, "CbBStopBit_SerialPort").SelectedIndex = 2;
-                FormTools.Field<ComboBox>(dlg, "CbBDTR_SerialPort").SelectedIndex = 0;
-                FormTools.Field<ComboBox>(dlg, "CbBRTS_SerialPort").SelectedIndex = 0;
-                FormTools.Field<Button>(dlg, "BtnOK").PerformClick();
+                FormTest.Get<ComboBox>(dlg, "CbBDataBit_SerialPort").SelectedIndex = 2;
+                FormTest.Get<ComboBox>(dlg, "CbBStopBit_SerialPort").SelectedIndex = 2;
+                FormTest.Get<ComboBox>(dlg, "CbBDTR_SerialPort").SelectedIndex = 0;
+                FormTest.Get<ComboBox>(dlg, "CbBRTS_SerialPort").SelectedIndex = 0;
+                FormTest.Get<Button>(dlg, "BtnOK").PerformClick();
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 Assert.True(dlg.HasModified());
             }
