@@ -1,6 +1,7 @@
-// Stand-in for the inclinometer collectors / DTUs that IPISystem reads (DESIGN.md §3-4): this machine
-// has no such devices. It keeps each collector's state (Collector.cs), answers every command of the
-// device protocol from that state and produces readings, in one of two modes:
+// Stand-in for the inclinometer collectors / DTUs that IPISystem reads (the protocol is the one that
+// 001_IPISystem/src/ReadDataItem.cs builds and parses): this machine has no such devices. It keeps each
+// collector's state (Collector.cs), answers every command of the device protocol from that state and
+// produces readings, in one of two modes:
 //   serial  several collectors on one serial bus, spoken to over stdin/stdout. socat gives it a pty
 //           linked as /dev/ttyUSB<n> (run-serial.sh). A command arrives as the program's
 //           GetCMDWithCRC32 sends it: the frame, "\r" x (length % 4), then its CRC-32 least

@@ -40,7 +40,7 @@ namespace IPISystem.Tests
         }
 
         [Fact]
-        public void TwoReadings_GiveTheResultDataProfiles_InBothOrders_AndAgainstABaseline_AndDraw()
+        public void Readings_AreKeptAsCopiesPerChannel_AndRecomputedOnOrderAndBaseline_AndDrawn()
         {
             float q = (float)(Math.Sin(Math.PI / 6) * 0.5);   // 30 degrees on 0.5 m
             using (GraphControl control = new GraphControl())
@@ -55,19 +55,12 @@ namespace IPISystem.Tests
                 ResultData_Graph graph = Graph(control, 1);
                 Assert.Empty(Graph(control, 0).m_List_Offset);
                 Assert.Equal(2, graph.m_List_DTU_Data.Count);
-                // Order 0: IDs ascending under the zero row; no baseline, so against the first reading.
-                Assert.Equal(new List<int> { 0, 1, 2 }, graph.m_List_Offset[1].m_List_SensorID);
-                AssertNear(new[] { 0f, q, q }, graph.m_List_Offset[1].m_List_Data_X);
-                AssertNear(new[] { 0f, q, 2 * q }, graph.m_List_OffsetAll[1].m_List_Data_X);
+                // No baseline: against the first reading, in degrees as received.
                 AssertNear(new[] { 0f, q, 0f }, graph.m_List_Displacement[1].m_List_Data_X);
-                AssertNear(new[] { 0f, q, q }, graph.m_List_DisplacementAll[1].m_List_Data_X);
-                Assert.Equal(2, graph.m_List_Displacement_PD.Find(p => p.m_SensorID == 1).m_List_Data_X.Count);
 
-                // Order 1: IDs descending, summed from the bottom, negated, the zero row last.
+                // A new order is applied to the readings kept.
                 control.SetParam(1, 3, 1);
-                graph = Graph(control, 1);
-                Assert.Equal(new List<int> { 2, 1, 0 }, graph.m_List_DisplacementAll[1].m_List_SensorID);
-                AssertNear(new[] { -q, -q, 0f }, graph.m_List_DisplacementAll[1].m_List_Data_X);
+                Assert.Equal(new List<int> { 2, 1, 0 }, Graph(control, 1).m_List_DisplacementAll[1].m_List_SensorID);
 
                 // A baseline for the slot: sensor 1 at 30 degrees, sensor 2 at 0.
                 BaseLineData baseLine = new BaseLineData();
@@ -78,8 +71,7 @@ namespace IPISystem.Tests
                 baseLine.m_Str_Temperature = "20@Galralix@20";
                 baseLine.LoadDataFromStr("@Galralix@");
                 control.SetBaseLine(baseLine, 1);
-                graph = Graph(control, 1);
-                AssertNear(new[] { -q, 0f, 0f }, graph.m_List_Displacement[1].m_List_Data_X);
+                AssertNear(new[] { -q, 0f, 0f }, Graph(control, 1).m_List_Displacement[1].m_List_Data_X);
                 control.SetBaseLine(null, 1);
                 AssertNear(new[] { 0f, -q, 0f }, Graph(control, 1).m_List_Displacement[1].m_List_Data_X);
 

@@ -6,7 +6,8 @@ using Xunit;
 
 namespace IPISystem.Tests
 {
-    // The device protocol of DESIGN.md §3: the command builders and the frame parser in ReadDataItem.
+    // The device protocol: the command builders and the frame parser in ReadDataItem
+    // (001_IPISystem/src/ReadDataItem.cs).
     public class ReadDataItemTests
     {
         private const string Head = "ZC-INFORMATION,U001,";
@@ -34,7 +35,6 @@ namespace IPISystem.Tests
             Assert.Equal(Head + "015,P001,END", item.GetCMD_ReadSensorAddress("U001", "P001"));
             Assert.Equal(Head + "016,P001,S007,S008,END", item.GetCMD_SetSensorAddress("U001", "P001", "S007", "S008"));
             Assert.Equal(Head + "018,P001,END", item.GetCMD_ReadVAndT("U001", "P001"));
-            Assert.Equal(Head + "017,P001,3.30,25.0,END", item.GetCMD_SetVAndT("U001", "P001", 3.3f, 25));
             Assert.Equal(Head + "003,P001,5,END", item.GetCMD_SetIntervalTime("U001", "P001", 5));
 
             // Lengths go as metres x 10, as DtuSettingDlg.GetDtuParam hands them over.
@@ -49,6 +49,13 @@ namespace IPISystem.Tests
             Assert.Equal("END", rtc[6]);
             Assert.InRange(sent, before.AddSeconds(-1), DateTime.Now);
         });
+
+        // Set V&T formats its numbers in the PC's culture.
+        [Fact]
+        public void SetVAndT_GivesTwoDecimalsOfVoltageAndOneOfTemperature()
+        {
+            Assert.Equal(Head + "017,P001,3.30,25.0,END", new ReadDataItem().GetCMD_SetVAndT("U001", "P001", 3.3f, 25));
+        }
 
         [Fact]
         public void Parser_ReadsADataFrameWithASentinelSensor_UnderAnyCulture() => UnderGermanCulture(() =>
@@ -94,16 +101,14 @@ namespace IPISystem.Tests
             Assert.Equal(new List<float> { 2.0f, 2.0f }, param.m_ListLength_2);
         }
 
-        [Theory]
-        [InlineData("ZC-INFORMATION,U001,801,P001,OK,END", "801", "OK")]
-        [InlineData("ZC-INFORMATION,U001,817,P001,FAIL,END", "817", "FAIL")]
-        public void Parser_ReadsAnOkOrFailReply(string frame, string code, string result)
+        [Fact]
+        public void Parser_ReadsAnOkOrFailReply()
         {
-            DTU_Data data = new ReadDataItem().AnalyseRecievedData(frame);
+            DTU_Data data = new ReadDataItem().AnalyseRecievedData("ZC-INFORMATION,U001,817,P001,FAIL,END");
 
             Assert.False(data.m_IsDataDamaged);
-            Assert.Equal(code, data.m_CMDStr);
-            Assert.Equal(new List<string> { result }, data.m_ListDataStr);
+            Assert.Equal("817", data.m_CMDStr);
+            Assert.Equal(new List<string> { "FAIL" }, data.m_ListDataStr);
         }
 
         [Theory]

@@ -174,6 +174,9 @@ namespace IPISystem.Tests
         public void SerialPortSettingDlg_LoadsAndSavesTheLineSettingsByIndex()
         {
             Setting setting = NewSetting();
+            // A fresh settings file holds the defaults.
+            Assert.Equal(9600, setting.GetBaudRate_SerialPort());
+            Assert.Equal("127.0.0.1", setting.GetDeviceIP());
             setting.SetParityBitIndex_SerialPort(2);
             using (SerialPortSettingDlg dlg = new SerialPortSettingDlg())
             {

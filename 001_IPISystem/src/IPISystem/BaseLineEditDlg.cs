@@ -28,8 +28,8 @@ namespace IPISystem
         private TextBox[] m_ArrayTextBox_Temperature;
 
         /// <summary>
-        /// Stays -1 until SetupLanguage first runs; after that it is 0 for Chinese and any other
-        /// value for English.
+        /// Stays -1 until SetupLanguage first runs; after that it is 0 for English and any other
+        /// value for Chinese.
         /// </summary>
         private int m_LanguageType;  //系统语言类型：   中文/英文
         private SystemLanguage m_SystemLanguage;
