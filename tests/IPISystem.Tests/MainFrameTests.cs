@@ -218,5 +218,34 @@ namespace IPISystem.Tests
             Assert.Equal(88f, baseLine.m_List_Temperature[1]);
             CloseFrame(frame);
         }
+
+        [Fact]
+        public void AdvancedSettings_AlarmTime_SetsTheAlarmTimer_AndANewFrameStartsWithIt()
+        {
+            MainFrame frame = ShowFrame();
+            System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer();
+            dialogTimer.Interval = 50;
+            dialogTimer.Tick += delegate
+            {
+                foreach (Form form in new List<Form>(OpenForms()))
+                {
+                    if (form is AdvSettingDlg && form.Visible)
+                    {
+                        dialogTimer.Stop();
+                        Get<TextBox>(form, "TxtAlarmDelay").Text = "2";
+                        Get<Button>(form, "BtnOK").PerformClick();
+                    }
+                }
+            };
+            dialogTimer.Start();
+            Get<ToolStripMenuItem>(frame, "MenuBtnAdvSetting").PerformClick();
+            dialogTimer.Dispose();
+            Assert.Equal(2000, Get<System.Windows.Forms.Timer>(frame, "Timer_AlarmDelay").Interval);
+            CloseFrame(frame);
+
+            frame = ShowFrame();
+            Assert.Equal(2000, Get<System.Windows.Forms.Timer>(frame, "Timer_AlarmDelay").Interval);
+            CloseFrame(frame);
+        }
     }
 }

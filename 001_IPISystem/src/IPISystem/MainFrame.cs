@@ -327,6 +327,7 @@ namespace IPISystem
         private void LoadSettingParam()
         {
             ChkAutoSwitch.Checked = (m_Setting.GetAutoSwitch() == 1);
+            Timer_AlarmDelay.Interval = m_Setting.GetAlarmDelay() * 1000;
 
             m_ShowUnitIndex = m_Setting.GetShowUnitIndex();
             // Unit indexes are 0 degrees, 1 mm and 2 inch. Any other stored value shows degrees,
@@ -2225,8 +2226,8 @@ namespace IPISystem
 
         /// <summary>
         /// Shows the alarm text. With sound enabled, the sound loops and the cancel button is
-        /// enabled; otherwise the delay timer hides the text after 10 s. Mail is sent on every call
-        /// while mail alarms are enabled.
+        /// enabled; otherwise the delay timer hides the text after the alarm time. Mail is sent on
+        /// every call while mail alarms are enabled.
         /// </summary>
         private void DoAlarm(string AlarmMsgStr)
         {
@@ -2250,7 +2251,7 @@ namespace IPISystem
 
         /// <summary>
         /// Starts or stops the looping alarm. s_IsSoundPlaying blocks a second start while one is
-        /// playing. Each start also arms the 10 s delay timer, which stops the alarm by itself.
+        /// playing. Each start also arms the delay timer, which stops the alarm by itself.
         /// </summary>
         private void SoundAlarm(bool played)
         {
@@ -2326,7 +2327,7 @@ namespace IPISystem
         }
 
         /// <summary>
-        /// One-shot: stops itself and ends the alarm 10 s after it was armed.
+        /// One-shot: stops itself and ends the alarm once the alarm time has passed since it was armed.
         /// </summary>
         private void OnTimer_AlarmDelay(object sender, EventArgs e)
         {
@@ -2463,12 +2464,18 @@ namespace IPISystem
         {
             using (AdvSettingDlg dlg = new AdvSettingDlg())
             {
+                string soundFilePath = m_Setting.GetSoundFilePath();
                 dlg.SetSetting(m_Setting);
                 dlg.SetupLanguage(m_LanguageType);
                 if (dlg.ShowDialog() == DialogResult.OK && dlg.HasModified())
                 {
                     m_Setting.SaveToDb();
-                    CheckSoundFile();
+                    Timer_AlarmDelay.Interval = m_Setting.GetAlarmDelay() * 1000;
+                    // Reloading the sound while the alarm loops races with the player's own load.
+                    if (!soundFilePath.Equals(m_Setting.GetSoundFilePath()))
+                    {
+                        CheckSoundFile();
+                    }
                     if (dlg.HasModified_Dir())
                     {
                         string saveDataDir = m_Setting.GetSaveDataDir();
