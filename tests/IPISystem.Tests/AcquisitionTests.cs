@@ -207,7 +207,6 @@ namespace IPISystem.Tests
                 FormTest.Get<Button>(dlg, button).PerformClick();
                 Assert.True(FormTest.Pump(() => status.Text == expected, 8000), button + ": " + status.Text + "\n" + Output());
             };
-            click("BtnReadData", language.m_label_CMDStatus_ReadOK_Data);
             click("BtnReadParam", language.m_label_CMDStatus_ReadOK_Param);
             Assert.Equal("2", FormTest.Get<TextBox>(dlg, "TxtCurrent_IntervalTime").Text);
             FormTest.Get<TextBox>(dlg, "TxtLength_1").Text = "2.5";
@@ -221,6 +220,12 @@ namespace IPISystem.Tests
             click("BtnSet_SensorAddress", language.m_label_CMDStatus_SetOK_SensorAddress);
             FormTest.Get<TextBox>(dlg, "TxtCurrent_SensorAddress").Text = "3";
             click("BtnSet_SensorAddress", language.m_label_CMDStatus_SetFailure_SensorAddress);
+            // Read Data: with the interval at 30 s no push comes now, so only the 805 reply can show
+            // and record sensor 3, no longer at its address, as having no reading.
+            int recorded = RecordCount("U001", "P001");
+            click("BtnReadData", language.m_label_CMDStatus_ReadOK_Data);
+            Assert.Contains("U001 P001 3 Error", TableRows(0));
+            Assert.True(RecordCount("U001", "P001") >= recorded + 3);
             FormTest.Get<TextBox>(dlg, "TxtVoltage_VAndT").Text = "3.6";
             FormTest.Get<TextBox>(dlg, "TxtTemperature_VAndT").Text = "21.5";
             click("BtnSet_VAndT", language.m_label_CMDStatus_SetOK_VAndT);

@@ -27,8 +27,9 @@ namespace IPISystem
         }
 
         /// <summary>
-        /// Readings (000/813/814) are shown, graphed, recorded and checked for alarms on the
-        /// collector's tab; every other reply goes to the open settings dialogs.
+        /// Readings (000/805/813/814) are shown, graphed, recorded and checked for alarms on the
+        /// collector's tab; every other reply goes to the open settings dialogs, and so does 805
+        /// (the DTU dialog's Read Data) for its status.
         /// </summary>
         private void AnalyseRecievedData(int Index, DTU_Data Item)
         {
@@ -60,7 +61,10 @@ namespace IPISystem
                 {
                     m_ParamConfigDlg.SetCMDExecuteResult(Item.m_CMDStr, param);
                 }
-                return;
+                if (Item.m_CMDStr != "805")
+                {
+                    return;
+                }
             }
             if (Index < 0 || Index >= m_ListDataShowControl.Count)
             {
