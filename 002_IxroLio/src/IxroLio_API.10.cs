@@ -117,6 +117,76 @@ namespace IxroLio
                 return false;
             }
         }
+        public bool QueryData(int TableIndex, int[] ArrayColIndex, string[] ArrayDataStr, bool IsAddCondition, ref SqlDataReader SqlDataReaderParam)
+        {
+            try
+            {
+                //检查参数
+                if (!(TableIndex >= 0 && TableIndex < m_Galralix_List_TableName_TI.Count))
+                {
+                    this.m_Galralix_LastError = "The Configure Is Not Found In " + this.m_Galralix_TableName_TabelInformation + "!" +
+                                        string.Format("\r\nTableIndex:{0}", TableIndex);
+                    return false;
+                }
+
+                string tableName = m_Galralix_List_TableName_TI[TableIndex];
+
+                if (tableName.Trim() == "")
+                {
+                    this.m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\n" + "ParamIndex:1";
+                    return false;
+                }
+
+                int TagTableIndex = TableIndex;
+
+                for (int i = 0; i < ArrayColIndex.Length; i++)
+                {
+                    if(ArrayColIndex[i] >= m_Galralix_List_TableInformation[TagTableIndex].m_ColCount)
+                    {
+                        this.m_Galralix_LastError = "The ArrayColIndex Is Out Of Range " + "\r\n" + "ParamIndex:2" +
+                                                        string.Format("!\r\nErrorValueIndex:{0}", i);
+                        return false;
+                    }
+                }
+
+                if (ArrayColIndex.Length != ArrayDataStr.Length)
+                {
+                    this.m_Galralix_LastError = "The Array Length Is Error!" + "\r\n" + "ParamIndex:3";
+                    return false;
+                }
+
+                if (ArrayColIndex.Length > m_Galralix_List_TableInformation[TagTableIndex].m_ColCount)
+                {
+                    this.m_Galralix_LastError = "The Array Length Is Error!" + "\r\n" + "ParamIndex:2";
+                    return false;
+                }
+
+                if (this.IsSQLTable_Exist(tableName))
+                {
+                    SqlCommand SqlCommandObj = new SqlCommand();
+                    SqlCommandObj.Connection = this.m_Galralix_SqlConnection;
+
+                    string SQLStr = string.Format("SELECT * FROM [{0}] ", tableName);
+                    SQLStr += this.GetSQLStr_Condition(m_Galralix_List_TableInformation[TagTableIndex], ArrayColIndex, ArrayDataStr, IsAddCondition);
+
+                    SqlCommandObj.CommandText = SQLStr;
+                    SqlDataReaderParam = SqlCommandObj.ExecuteReader();
+                    return true;
+                }
+                else
+                {
+                    this.m_Galralix_LastError = "The Table Is Not Exist!" + "\r\n" + "TableName:" + tableName;
+                    SqlDataReaderParam = null;
+                    return false;
+                }
+            }
+            catch (Exception ee)
+            {
+                this.m_Galralix_LastError = ee.Message.ToString();
+                SqlDataReaderParam = null;
+                return false;
+            }
+        }
         public unsafe Boolean fm(int TableIndex, int ColCount, int* ArrayColIndexIA, char** ArrayDataStrCCA, Boolean IsAddCondition, ref SqlDataReader SqlDataReaderParam)
         {
             try

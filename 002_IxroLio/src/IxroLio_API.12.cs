@@ -389,6 +389,7 @@ namespace IxroLio
                 {
                     //查到记录后放list
                     IxroLio_TableInformation temp_TableInformation = new IxroLio_TableInformation();
+                    temp_TableInformation.m_ArraySeparator = m_Galralix_ArraySeparator;
 
                     temp_TableInformation.LoadData(DataTableParam.Rows[RowIndex]);
 

@@ -13,7 +13,7 @@ namespace IxroLio
         public int m_ColCount;                  //列数
         public List<String> m_ListColName;      //列名
         public List<String> m_ListColType;      //列类型(GetDataTypeValue的值,如"3","182")
-        public String[] m_ArraySeparator;       //列表分隔符,与IxroLio_API写入时的默认值相同
+        public String[] m_ArraySeparator;       //列表分隔符,IxroLio_API载入时设为其所用的分隔符(默认"@Galralix@")
 
         public IxroLio_TableInformation()
         {

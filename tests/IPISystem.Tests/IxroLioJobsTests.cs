@@ -302,6 +302,24 @@ namespace IPISystem.Tests
                 Assert.Equal(3, Reader.GetInt32(2));
                 Assert.False(Reader.Read());
             }
+            Assert.True(Api.QueryData(0, new[] { 1, 0 }, new[] { "1", "c" }, false, ref Reader), Api.GetLastError());
+            using (Reader)
+            {
+                string Found = "";
+                while (Reader.Read())
+                    Found += Reader.GetString(1);
+                Assert.Equal("ac", Found);
+            }
+        }
+
+        [Fact]
+        public void A_table_made_after_SetSeparator_takes_rows()
+        {
+            IxroLio_API Api = m_Server.NewApi("Separator");
+            Api.SetSeparator("$$");
+            Assert.True(Api.CreateTable("T", 2, new[] { "Name", "Count" }, new[] { IxroLio_DataType.DT_Text, IxroLio_DataType.DT_Int }, new[] { true, true }), Api.GetLastError());
+            Assert.True(Api.InsertData("T", new[] { "x", "5" }), Api.GetLastError());
+            Assert.Equal(new object[] { 1, "x", 5 }, All(Api, "T").Rows[0].ItemArray);
         }
 
         [Fact]
