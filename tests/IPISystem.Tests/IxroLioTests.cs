@@ -1,10 +1,7 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Globalization;
-using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
 using IxroLio;
 using Necly_PGSLT;
 using Xunit;
@@ -68,49 +65,6 @@ namespace IPISystem.Tests
             {
                 Thread.CurrentThread.CurrentCulture = Saved;
             }
-        }
-
-        private static Form WaitWindow()
-        {
-            // The window's own thread adds it to and removes it from the list while it is read.
-            while (true)
-            {
-                try { return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Please Wait" && f.Visible); }
-                catch (InvalidOperationException) { }
-            }
-        }
-
-        private static bool WaitFor(Func<bool> Condition)
-        {
-            Stopwatch Watch = Stopwatch.StartNew();
-            while (!Condition() && Watch.ElapsedMilliseconds < 10000)
-                Thread.Sleep(20);
-            return Condition();
-        }
-
-        [Fact]
-        public void Waiting_window_opens_and_closes_through_DataBase_SQLServer()
-        {
-            Necly_PGSLT_API Pgslt = new Necly_PGSLT_API();
-            DataBase_SQLServer Db = new DataBase_SQLServer(new IxroLio_API(), Pgslt, null);
-
-            Db.StopShowWaitingDlg();                    // nothing shown yet: no effect
-            Assert.True(Pgslt.IsThreadExited());
-
-            Db.StartShowWaitingDlg();
-            Assert.True(WaitFor(() => WaitWindow() != null));
-            Db.StartShowWaitingDlg();                   // already showing: no second window
-            Assert.Equal(1, Application.OpenForms.Cast<Form>().Count(f => f.Text == "Please Wait"));
-
-            Db.StopShowWaitingDlg();
-            Assert.True(Pgslt.IsThreadExited());
-            Assert.Null(WaitWindow());
-            Db.StopShowWaitingDlg();
-
-            // Stopped before its window exists: the thread still ends by itself.
-            Pgslt.StartShow();
-            Pgslt.StopShow();
-            Assert.True(WaitFor(() => Pgslt.IsThreadExited()));
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using IxroLio;
 using Necly_PGSLT;
@@ -44,7 +46,7 @@ namespace IPISystem.Tests
         }
 
         [Fact]
-        public void Query_FindsReadingsInTwoMonthFiles_ConvertsToMmAndInch_AndMarksTheSentinelRow()
+        public void Query_FindsReadingsInTwoMonthFiles_ConvertsToMmAndInch_MarksTheSentinelRow_AndListsSeveralHundredRowsTimeAfterTime()
         {
             Store(new DateTime(2026, 1, 20, 8, 0, 0), 30f, 0f, 21f);
             Store(new DateTime(2026, 2, 3, 9, 30, 0), 88.888f, 88.888f, 88f);
@@ -83,6 +85,48 @@ namespace IPISystem.Tests
                 Assert.Equal("Length(inch)", list.Columns[7].Text);
                 Assert.Equal(new[] { "19.685", "9.843" }, Cells(list.Items[0], 7, 2));
             }
+
+            // Several hundred readings recorded into this month's file, queried five times in a row in
+            // the dialog opened as the menu opens it (modal): each query lists exactly the rows of the
+            // filter and leaves no waiting window behind.
+            DateTime day = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Database monthDb = new Database(DataSource.ReportData);
+            monthDb.Open(m_Dir, day.ToString("yyyy-MM") + ".db");
+            RecordData record = new RecordData(monthDb);
+            for (int i = 0; i < 700; i++)
+                record.AddItem(new RecordItem { m_RecordDate = day.AddMinutes(i), m_CollectorName = i < 650 ? "U001" : "U002", m_ChannelName = i % 2 == 0 ? "P001" : "P002", m_TotalCount = 1, m_SensorID = 1, m_SensorLength = 0.5f });
+            record.CommitDataBase();
+            monthDb.Close();
+
+            List<string> queries = new List<string>();
+            Exception failure = null;
+            using (RecordQueryDlg dlg = new RecordQueryDlg())
+            {
+                dlg.SetSetting(setting, new DataBase_SQLServer(new IxroLio_API(), new Necly_PGSLT_API(), setting));
+                dlg.SetupLanguage(0);
+                dlg.Shown += delegate
+                {
+                    try
+                    {
+                        FormTest.Get<DateTimePicker>(dlg, "DTP_Date").Value = day;
+                        FormTest.Get<DateTimePicker>(dlg, "DTP_Date_End").Value = day;
+                        FormTest.Get<TextBox>(dlg, "TxtCollectorName").Text = "U001";
+                        ListView list = FormTest.Get<ListView>(dlg, "Lvw_Data");
+                        for (int n = 0; n < 5; n++)
+                        {
+                            FormTest.Pump(() => false, 200);    // the dialog's own loop runs between clicks
+                            FormTest.Get<Button>(dlg, "BtnQuery").PerformClick();
+                            queries.Add(list.Items.Cast<ListViewItem>().Count(item => item.SubItems[3].Text == "U001") + " of " + list.Items.Count
+                                + ", waiting windows " + FormTest.OpenForms().Count(form => form.Text == "Please Wait"));
+                        }
+                    }
+                    catch (Exception ex) { failure = ex; }
+                    dlg.Close();
+                };
+                dlg.ShowDialog();
+            }
+            Assert.Null(failure);
+            Assert.Equal(Enumerable.Repeat("650 of 650, waiting windows 0", 5), queries);
         }
 
         private static string[] Cells(ListViewItem Item, int First, int Count)
