@@ -387,6 +387,8 @@ namespace IPISystem {
                     this.Dgv_Data.Columns[8].HeaderText = this.m_SystemLanguage.m_DSControlLanguage.m_ColumnName_Y;
                 }
             }
+            // Mono does not repaint the headers of a shown grid when their texts change.
+            this.Dgv_Data.Invalidate();
         }
         
         public bool IsFirstCached(int ChannelIndex) {
@@ -502,6 +504,15 @@ namespace IPISystem {
         private void BeginEventTable() {
             this.TS_BtnSaveAsBaseLine.Click += new System.EventHandler(this.OnTS_BtnSaveAsBaseLine);
             this.TS_BtnClear.Click += new System.EventHandler(this.OnTS_BtnClear);
+            this.Dgv_Data.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.OnDataBindingComplete_Dgv_Data);
+        }
+        
+        // Mono's grid makes its columns anew from the DataTable when its window is created, with the
+        // table's names as headers: the language and the unit are set on them again.
+        private void OnDataBindingComplete_Dgv_Data(object sender, DataGridViewBindingCompleteEventArgs e) {
+            int languageType = this.m_LanguageType;
+            this.m_LanguageType = -1;
+            this.SetupLanguage(languageType);
         }
         
         private void DoInitThreadObject() {
