@@ -126,6 +126,27 @@ namespace IPISystem.Tests
         }
 
         [Fact]
+        public void EditDlg_ShowsTheDetailsOfRowZero_WhenItOpens()
+        {
+            WriteBaseLineDb(Row("U002", "P002", 1, true, 2.5f));
+
+            BaseLineEditDlg dlg = new BaseLineEditDlg();
+            dlg.Show();
+            Pump(() => dlg.Visible);
+            try
+            {
+                Assert.Equal("U002", Get<TextBox>(dlg, "TxtCollector").Text);
+                Assert.Equal("P002", Get<ComboBox>(dlg, "CbBChannel").SelectedItem);
+                Assert.Equal(2.5f, float.Parse(Get<TextBox>(dlg, "TxtDataX_1").Text));
+            }
+            finally
+            {
+                dlg.Close();
+                dlg.Dispose();
+            }
+        }
+
+        [Fact]
         public void EditDlg_SetsDefault_DeletePassesTheDefaultOn_AndOkWritesTheListBack()
         {
             WriteBaseLineDb(Row("U001", "P001", 1, true, 0f), Row("U001", "P001", 2, false, 0f), Row("U001", "P001", 3, false, 0f), Row("U002", "P001", 4, true, 0f));

@@ -191,6 +191,9 @@ namespace IPISystem
         m_HasModify = false;
         SetBtnVisible(false);
         SetEditEnabled_Control(false);
+        // Mono raises no selection event for a row selected before the window exists, so the
+        // handler shows the selected row 0 here.
+        if (Lvw_BaseLine.Items.Count > 0) OnItemSelectionChanged_Lvw_BaseLine(Lvw_BaseLine, new ListViewItemSelectionChangedEventArgs(Lvw_BaseLine.Items[0], 0, true));
     }
 
     /// <summary>

@@ -65,7 +65,7 @@ namespace IPISystem
                 while (sr.Read());
             }
 
-            // Selecting row 0 raises the selection event, which fills the edit fields.
+            // Row 0 is selected; DoInitThreadObject ends by showing its edit fields.
             if (Lvw_BaseLine.Items.Count > 0)
             {
                 Lvw_BaseLine.Items[0].Selected = true;
