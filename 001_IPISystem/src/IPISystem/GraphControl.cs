@@ -380,6 +380,9 @@ namespace IPISystem
         private static Rectangle DrawFrame(Graphics g, Rectangle rc, string TitleStr, string UnitStr, float Min, float Max, bool IsValueHorizontal)
         {
             Rectangle plot = new Rectangle(rc.Left + 40, rc.Top + 22, Math.Max(rc.Width - 50, 10), Math.Max(rc.Height - 40, 10));
+            // Three significant digits of the larger end, so that a few mm shown in m keep theirs.
+            double larger = Math.Max(Math.Max(Math.Abs(Min), Math.Abs(Max)), 1e-6);
+            string format = "0." + new string('#', Math.Max(0, 2 - (int)Math.Floor(Math.Log10(larger))));
             g.FillRectangle(Brushes.White, rc);
             using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
             {
@@ -387,13 +390,13 @@ namespace IPISystem
                 g.DrawRectangle(Pens.Black, plot);
                 if (IsValueHorizontal)
                 {
-                    g.DrawString(Min.ToString("0.###"), font, Brushes.Gray, plot.Left, plot.Bottom + 2);
-                    g.DrawString(Max.ToString("0.###"), font, Brushes.Gray, plot.Right - 40, plot.Bottom + 2);
+                    g.DrawString(Min.ToString(format), font, Brushes.Gray, plot.Left, plot.Bottom + 2);
+                    g.DrawString(Max.ToString(format), font, Brushes.Gray, plot.Right - 40, plot.Bottom + 2);
                 }
                 else
                 {
-                    g.DrawString(Max.ToString("0.###"), font, Brushes.Gray, rc.Left + 2, plot.Top);
-                    g.DrawString(Min.ToString("0.###"), font, Brushes.Gray, rc.Left + 2, plot.Bottom - 12);
+                    g.DrawString(Max.ToString(format), font, Brushes.Gray, rc.Left + 2, plot.Top);
+                    g.DrawString(Min.ToString(format), font, Brushes.Gray, rc.Left + 2, plot.Bottom - 12);
                 }
             }
             return plot;
