@@ -451,6 +451,7 @@ namespace IPISystem
         /// </summary>
         private void InitTab_DataShow()
         {
+            List<DataShowControl> listDataShowControl_Old = new List<DataShowControl>(m_ListDataShowControl);
             Tab_DataShow.Controls.Clear();
             m_ListTabPage.Clear();
             m_ListDataShowControl.Clear();
@@ -488,6 +489,7 @@ namespace IPISystem
                 m_ListTabPage.Add(tabPage);
                 m_ListDataShowControl.Add(dataShowControl);
             }
+            DisposeDataShowControl_Dropped(listDataShowControl_Old);
 
             // When the graph view is stored, the data view is shown and each tab selected once;
             // then the first tab is reselected and the graph view restored. SetControlShow saves
@@ -504,6 +506,21 @@ namespace IPISystem
                     Tab_DataShow.SelectedIndex = 0;
                 }
                 SetControlShow(1);
+            }
+        }
+
+        /// <summary>
+        /// Disposes the data controls of ListDataShowControl_Old that have no tab any more. Left to
+        /// the finalizer, their tool strip throws under Mono (at exit at the latest).
+        /// </summary>
+        private void DisposeDataShowControl_Dropped(List<DataShowControl> ListDataShowControl_Old)
+        {
+            for (int i = 0; i < ListDataShowControl_Old.Count; i++)
+            {
+                if (!m_ListDataShowControl.Contains(ListDataShowControl_Old[i]))
+                {
+                    ListDataShowControl_Old[i].Dispose();
+                }
             }
         }
 
@@ -1629,6 +1646,12 @@ namespace IPISystem
         /// </summary>
         private void OnEvent_TcpListenerThread_ClientUpdate(List<ClientInfor> ListClientInfor, TcpClient ClientParam, int UpdateCode)
         {
+            // The server's stop at close sends its update after the window is disposed: tabs made
+            // then would never be disposed.
+            if (IsDisposed)
+            {
+                return;
+            }
             // With no clients left, the view returns to the single placeholder tab built by
             // InitTab_DataShow and InitTab_Graph.
             if (ListClientInfor.Count == 0)
@@ -1739,6 +1762,7 @@ namespace IPISystem
                     m_ListGraphControl.Add(graphControl);
                 }
             }
+            DisposeDataShowControl_Dropped(listDataShowControl_Old);
             TxtCount_Collector.Text = string.Format("{0}", ListClientInfor.Count);
         }
 
@@ -1974,6 +1998,7 @@ namespace IPISystem
                     m_ListGraphControl.Add(graphControl);
                 }
             }
+            DisposeDataShowControl_Dropped(listDataShowControl_Old);
 
             TxtCount_Collector.Text = string.Format("{0}", m_ListClientName_SP.Count);
             if (Timer_DataRead_SP.Enabled)
