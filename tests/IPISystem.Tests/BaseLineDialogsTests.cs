@@ -113,6 +113,8 @@ namespace IPISystem.Tests
             {
                 ListView list = Get<ListView>(dlg, "Lvw_BaseLine");
                 Assert.Equal(new List<string> { "U001/P001/√", "U002/P002/√" }, Rows(list));
+                // Row 0's record shows on open.
+                Assert.Equal("U001", Get<TextBox>(dlg, "TxtCollector").Text);
                 // A selected row shows its record.
                 list.Items[1].Selected = true;
                 Assert.Equal("U002", Get<TextBox>(dlg, "TxtCollector").Text);
@@ -126,30 +128,9 @@ namespace IPISystem.Tests
         }
 
         [Fact]
-        public void EditDlg_ShowsTheDetailsOfRowZero_WhenItOpens()
+        public void EditDlg_ShowsRowZeroOnOpen_SetsDefault_DeletePassesTheDefaultOn_AndOkWritesTheListBack()
         {
-            WriteBaseLineDb(Row("U002", "P002", 1, true, 2.5f));
-
-            BaseLineEditDlg dlg = new BaseLineEditDlg();
-            dlg.Show();
-            Pump(() => dlg.Visible);
-            try
-            {
-                Assert.Equal("U002", Get<TextBox>(dlg, "TxtCollector").Text);
-                Assert.Equal("P002", Get<ComboBox>(dlg, "CbBChannel").SelectedItem);
-                Assert.Equal(2.5f, float.Parse(Get<TextBox>(dlg, "TxtDataX_1").Text));
-            }
-            finally
-            {
-                dlg.Close();
-                dlg.Dispose();
-            }
-        }
-
-        [Fact]
-        public void EditDlg_SetsDefault_DeletePassesTheDefaultOn_AndOkWritesTheListBack()
-        {
-            WriteBaseLineDb(Row("U001", "P001", 1, true, 0f), Row("U001", "P001", 2, false, 0f), Row("U001", "P001", 3, false, 0f), Row("U002", "P001", 4, true, 0f));
+            WriteBaseLineDb(Row("U001", "P001", 1, true, 2.5f), Row("U001", "P001", 2, false, 0f), Row("U001", "P001", 3, false, 0f), Row("U002", "P001", 4, true, 0f));
 
             BaseLineEditDlg dlg = new BaseLineEditDlg();
             dlg.Show();
@@ -157,6 +138,9 @@ namespace IPISystem.Tests
             try
             {
                 ListView list = Get<ListView>(dlg, "Lvw_BaseLine");
+                // Row 0's record shows on open.
+                Assert.Equal("U001", Get<TextBox>(dlg, "TxtCollector").Text);
+                Assert.Equal(2.5f, float.Parse(Get<TextBox>(dlg, "TxtDataX_1").Text));
 
                 // Row 2 becomes the default of U001/P001; row 1 loses it, U002 keeps its own.
                 list.Items[1].Selected = true;

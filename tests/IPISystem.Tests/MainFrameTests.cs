@@ -121,18 +121,18 @@ namespace IPISystem.Tests
         }
 
         [Fact]
-        public void NetworkServer_StartsOnLoopback_AndANamedClientJoinsTheList()
+        public void NetworkServer_StartsOnLoopback_ANamedClientJoinsTheList_AndItsTabShowsSavedMm()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
             MainFrame frame = ShowFrame();
+            Get<RadioButton>(frame, "RtnUnit_Mm").PerformClick();
+            CloseFrame(frame);
+
+            frame = ShowFrame();
             Get<TextBox>(frame, "TxtDevicePort").Text = "99999";
             Get<Button>(frame, "BtnStartServer_Internet").PerformClick();
             Assert.False(Get<bool>(frame, "m_IsConnected_TcpListener"));
 
+            int port = FreePort();
             Get<TextBox>(frame, "TxtDeviceIP").Text = "127.0.0.1";
             Get<TextBox>(frame, "TxtDevicePort").Text = port.ToString();
             Get<Button>(frame, "BtnStartServer_Internet").PerformClick();
@@ -150,45 +150,23 @@ namespace IPISystem.Tests
                 Assert.Single(clients);
                 Assert.Equal("U777", clients[0].m_ClientName);
                 Assert.Equal("U777", Get<List<TabPage>>(frame, "m_ListTabPage")[0].Text);
-            }
-            Pump(() => clients.Count == 0);
-            Assert.Empty(clients);
 
-            Get<Button>(frame, "BtnStopServer_Internet").PerformClick();
-            Assert.False(Get<bool>(frame, "m_IsConnected_TcpListener"));
-            CloseFrame(frame);
-        }
-
-        [Fact]
-        public void SavedMm_ADtuTabShownAfterwards_HasTheMmHeaders_AndShowsItsReadingInMm()
-        {
-            MainFrame frame = ShowFrame();
-            Get<RadioButton>(frame, "RtnUnit_Mm").PerformClick();
-            CloseFrame(frame);
-
-            frame = ShowFrame();
-            int port = FreePort();
-            Get<TextBox>(frame, "TxtDevicePort").Text = port.ToString();
-            Get<Button>(frame, "BtnStartServer_Internet").PerformClick();
-            List<ClientInfor> clients = Get<List<ClientInfor>>(frame, "m_ListClientInfor");
-            using (TcpClient client = new TcpClient())
-            {
-                client.Connect(IPAddress.Loopback, port);
-                Pump(() => clients.Count == 1);
-                byte[] name = Encoding.UTF8.GetBytes("DTU_NAME:U001");
-                client.GetStream().Write(name, 0, name.Length);
-                Pump(() => clients.Count == 1 && clients[0].m_ClientName == "U001");
-                byte[] reading = Encoding.UTF8.GetBytes("ZC-INFORMATION,U001,000,P001,2024-05-01,12:00:00,1,1,1.500,0.125,-0.040,25,END");
+                // The tab, made and shown after mm was saved, has the mm headers and shows mm.
+                byte[] reading = Encoding.UTF8.GetBytes("ZC-INFORMATION,U777,000,P001,2024-05-01,12:00:00,1,1,1.500,0.125,-0.040,25,END");
                 client.GetStream().Write(reading, 0, reading.Length);
                 DataGridView grid = Get<DataGridView>(Get<List<DataShowControl>>(frame, "m_ListDataShowControl")[0], "Dgv_Data");
                 Pump(() => grid.IsHandleCreated && grid.Rows.Count == 1);
-
                 Assert.Equal(new[] { "Length(mm)", "X(mm)", "Y(mm)" }, new[] { grid.Columns[6].HeaderText, grid.Columns[7].HeaderText, grid.Columns[8].HeaderText });
                 // Length in mm times the sine of the angle.
                 Assert.Equal("1500.000", grid.Rows[0].Cells[6].Value);
                 Assert.Equal(string.Format("{0:F3}", 1500 * Math.Sin(0.125 / 180 * Math.PI)), grid.Rows[0].Cells[7].Value);
                 Assert.Equal(string.Format("{0:F3}", 1500 * Math.Sin(-0.040 / 180 * Math.PI)), grid.Rows[0].Cells[8].Value);
             }
+            Pump(() => clients.Count == 0);
+            Assert.Empty(clients);
+
+            Get<Button>(frame, "BtnStopServer_Internet").PerformClick();
+            Assert.False(Get<bool>(frame, "m_IsConnected_TcpListener"));
             CloseFrame(frame);
         }
 
