@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,6 +11,7 @@ namespace Necly_PGSLT
     public class Necly_PGSLT_API
     {
         private Form m_WaitForm;            //显示中的窗口
+        private List<Form> m_DisabledForms = new List<Form>();     //StartShow禁用的窗口
 
         /// <summary>
         /// 没有等待窗口在显示
@@ -41,6 +43,13 @@ namespace Necly_PGSLT
             WaitLabel.SetBounds(10, 8, 280, 24);
             m_WaitForm.Controls.Add(WaitLabel);
 
+            //等待期间其它窗口不接受输入，排队的点击不在调用者的工作中被处理
+            foreach (Form OpenForm in Application.OpenForms)
+                if (OpenForm.Enabled)
+                    m_DisabledForms.Add(OpenForm);
+            foreach (Form OpenForm in m_DisabledForms)
+                OpenForm.Enabled = false;
+
             //调用线程接着要忙，这里把窗口的绘制消息处理完(Mono的Show等窗口映射时同样处理消息)
             m_WaitForm.Show();
             Application.DoEvents();
@@ -56,6 +65,9 @@ namespace Necly_PGSLT
             m_WaitForm.Close();
             m_WaitForm.Dispose();
             m_WaitForm = null;
+            foreach (Form OpenForm in m_DisabledForms)
+                OpenForm.Enabled = true;
+            m_DisabledForms.Clear();
         }
     }
 }

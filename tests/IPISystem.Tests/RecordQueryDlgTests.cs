@@ -87,8 +87,8 @@ namespace IPISystem.Tests
             }
 
             // Several hundred readings recorded into this month's file, queried five times in a row in
-            // the dialog opened as the menu opens it (modal): each query lists exactly the rows of the
-            // filter and leaves no waiting window behind.
+            // the dialog opened as the menu opens it (modal): each query, with a second click queued
+            // during it, lists exactly the rows of the filter and leaves no waiting window behind.
             DateTime day = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             Database monthDb = new Database(DataSource.ReportData);
             monthDb.Open(m_Dir, day.ToString("yyyy-MM") + ".db");
@@ -115,8 +115,11 @@ namespace IPISystem.Tests
                         for (int n = 0; n < 5; n++)
                         {
                             FormTest.Pump(() => false, 200);    // the dialog's own loop runs between clicks
-                            FormTest.Get<Button>(dlg, "BtnQuery").PerformClick();
+                            Button query = FormTest.Get<Button>(dlg, "BtnQuery");
+                            dlg.BeginInvoke((Action)query.PerformClick);    // a second click queued behind the first
+                            query.PerformClick();
                             queries.Add(list.Items.Cast<ListViewItem>().Count(item => item.SubItems[3].Text == "U001") + " of " + list.Items.Count
+                                + ", " + FormTest.Get<Label>(dlg, "label_RecordCount").Text
                                 + ", waiting windows " + FormTest.OpenForms().Count(form => form.Text == "Please Wait"));
                         }
                     }
@@ -126,7 +129,7 @@ namespace IPISystem.Tests
                 dlg.ShowDialog();
             }
             Assert.Null(failure);
-            Assert.Equal(Enumerable.Repeat("650 of 650, waiting windows 0", 5), queries);
+            Assert.Equal(Enumerable.Repeat("650 of 650, Record Count : 650, waiting windows 0", 5), queries);
         }
 
         private static string[] Cells(ListViewItem Item, int First, int Count)
