@@ -2496,9 +2496,13 @@ namespace IPISystem
                 {
                     m_Setting.SaveToDb();
                     Timer_AlarmDelay.Interval = m_Setting.GetAlarmDelay() * 1000;
-                    // Reloading the sound while the alarm loops races with the player's own load.
+                    // A changed file goes to a new player, so that it is not loaded while the looping
+                    // player loads; the next alarming reading starts it, as after start-up.
                     if (!soundFilePath.Equals(m_Setting.GetSoundFilePath()))
                     {
+                        m_SoundPlayer.Stop();
+                        s_IsSoundPlaying = false;
+                        m_SoundPlayer = new System.Media.SoundPlayer();
                         CheckSoundFile();
                     }
                     if (dlg.HasModified_Dir())
