@@ -45,10 +45,13 @@ namespace Necly_PGSLT
 
             //等待期间其它窗口不接受输入，排队的点击不在调用者的工作中被处理
             foreach (Form OpenForm in Application.OpenForms)
+            {
                 if (OpenForm.Enabled)
+                {
                     m_DisabledForms.Add(OpenForm);
-            foreach (Form OpenForm in m_DisabledForms)
-                OpenForm.Enabled = false;
+                    OpenForm.Enabled = false;
+                }
+            }
 
             //调用线程接着要忙，这里把窗口的绘制消息处理完(Mono的Show等窗口映射时同样处理消息)
             m_WaitForm.Show();
