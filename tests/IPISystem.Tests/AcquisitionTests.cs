@@ -269,6 +269,7 @@ namespace IPISystem.Tests
             FormTest.Get<ToolStripMenuItem>(m_Frame, "MenuBtnParamConfig").PerformClick();
             ParamConfigDlg paramDlg = FormTest.Get<ParamConfigDlg>(m_Frame, "m_ParamConfigDlg");
             Assert.True(FormTest.Pump(() => paramDlg.Visible, 5000));
+            Assert.True(FormTest.Pump(() => !FormTest.Get<System.Windows.Forms.Timer>(m_Frame, "Timer_ReadCMDSend_SP").Enabled, 8000), Output());
             FormTest.Get<Button>(paramDlg, "BtnRead_CollectorName").PerformClick();
             Assert.True(FormTest.Pump(() => FormTest.Get<TextBox>(paramDlg, "TxtCurrent_CollectorName").Text == "U001", 8000), Output());
             paramDlg.Close();
