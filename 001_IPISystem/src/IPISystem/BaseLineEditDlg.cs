@@ -231,8 +231,8 @@ namespace IPISystem
             SetBtnVisible(false);
             SetEditEnabled_Control(false);
 
-            // Mono raises no selection event for a row selected before the window exists, so the
-            // handler shows the selected row 0 here.
+            // Mono raises no selection event for a row selected before the window exists, so here the
+            // handler makes row 0 the selected index and shows its details.
             if (Lvw_BaseLine.Items.Count > 0)
             {
                 OnItemSelectionChanged_Lvw_BaseLine(Lvw_BaseLine, new ListViewItemSelectionChangedEventArgs(Lvw_BaseLine.Items[0], 0, true));
