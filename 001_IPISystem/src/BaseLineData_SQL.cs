@@ -10,6 +10,12 @@ public class BaseLineData_SQL : IDisposable
 {
 	private void ReleaseResources()
 	{
+		if (trans != null)
+		{
+			trans.Commit();
+			trans.Dispose();
+			trans = null;
+		}
 	}
 	protected virtual void Dispose(bool disposing)
 	{
@@ -148,13 +154,13 @@ public class BaseLineData_SQL : IDisposable
 			
 			// Length and temperature are rounded to one decimal and angles to three, e.g. an angle
 			// of 1.23456 is stored as 1.235.
-			text = text + string.Format("{0:F1},", item.m_SensorLength);
+			text = text + string.Format(m_CultureInfo, "{0:F1},", item.m_SensorLength);
 			
-			text = text + string.Format("{0:F3},", item.m_AngleX);
+			text = text + string.Format(m_CultureInfo, "{0:F3},", item.m_AngleX);
 			
-			text = text + string.Format("{0:F3},", item.m_AngleY);
+			text = text + string.Format(m_CultureInfo, "{0:F3},", item.m_AngleY);
 			
-			text = text + string.Format("{0:F1},", item.m_Temperature);
+			text = text + string.Format(m_CultureInfo, "{0:F1},", item.m_Temperature);
 			
 			text = text + "@Remark";
 			
