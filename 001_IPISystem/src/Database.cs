@@ -102,8 +102,9 @@ public class Database : IDisposable
         }
         else
         {
-            // Each reopen makes a new connection object, so a connection taken earlier from GetDB
-            // no longer belongs to this instance.
+            // Each reopen disposes the old connection and makes a new one, so a connection taken
+            // earlier from GetDB can no longer be used.
+            ReleaseConnection();
             m_db = new SQLiteConnection("Data Source =" + fullpath);
             m_db.Open();
         }
