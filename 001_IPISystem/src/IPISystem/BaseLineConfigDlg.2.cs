@@ -186,6 +186,7 @@ namespace IPISystem
                     // covers the old index.
                     m_List_BaseLine.RemoveAt(SelectIndex);
                     this.Lvw_BaseLine.Items.RemoveAt(SelectIndex);
+                    m_SelectIndex_Lvw = -1;
 
                     if (Lvw_BaseLine.Items.Count > 0)
                     {
