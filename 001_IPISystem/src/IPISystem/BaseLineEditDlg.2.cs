@@ -208,7 +208,7 @@ namespace IPISystem
             }
 
 
-            if (ParamUniqueCheck() == false)
+            if (ParamUniqueCheck(Lvw_BaseLine.SelectedIndices[0]) == false)
             {
                 BaseLineEditDlgLanguage tem_Language = m_SystemLanguage.m_BaseLineEditDlgLanguage;
                 MessageBox.Show(tem_Language.m_ErrorMsg_SameBaseLine, tem_Language.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -261,6 +261,7 @@ namespace IPISystem
             Lvw_BaseLine.Items.RemoveAt(tem_Index);
 
             // After a delete the first row is selected, not the neighbour of the removed one.
+            m_SelectIndex_Lvw = -1;
             if (Lvw_BaseLine.Items.Count > 0)
             {
                 Lvw_BaseLine.Items[0].Selected = true;
@@ -454,6 +455,10 @@ namespace IPISystem
         #region 参数检查，合法性检验
         private Boolean ParamUniqueCheck()
         {
+            return ParamUniqueCheck(-1);
+        }
+        private Boolean ParamUniqueCheck(int ExcludeIndex)
+        {
             String tem_CollectorName = TxtCollector.Text.Trim();
             String tem_ChannelName = CbBChannel.SelectedItem.ToString().Trim();
             DateTime tem_RecordDate;
@@ -464,7 +469,8 @@ namespace IPISystem
             // match an existing entry.
             for (int i = 0; i < m_List_BaseLine.Count; i++)
             {
-                if (m_List_BaseLine[i].m_CollectorName == tem_CollectorName
+                if (i != ExcludeIndex
+                    && m_List_BaseLine[i].m_CollectorName == tem_CollectorName
                     && m_List_BaseLine[i].m_ChannelName == tem_ChannelName
                     && m_List_BaseLine[i].m_RecordDate == tem_RecordDate)
                 {
