@@ -817,9 +817,10 @@ namespace IPISystem
                 m_Setting.SetDeviceIP(TxtDeviceIP.Text);
             }
 
-            if (Convert.ToInt32(TxtDevicePort.Text) != m_Setting.GetDevicePort())
+            int devicePort;
+            if (int.TryParse(TxtDevicePort.Text, out devicePort) && devicePort != m_Setting.GetDevicePort())
             {
-                m_Setting.SetDevicePort(Convert.ToInt32(TxtDevicePort.Text));
+                m_Setting.SetDevicePort(devicePort);
             }
 
             int autoSwitch = ChkAutoSwitch.Checked ? 1 : 0;
@@ -1468,6 +1469,11 @@ namespace IPISystem
                     m_DataStr_Cached_SP = cachedStr;
                     return;
                 }
+                if (indexHead > indexEnd)
+                {
+                    cachedStr = cachedStr.Substring(indexHead);
+                    continue;
+                }
                 // A frame runs from the header through "END" inclusive, and 3 is the length of
                 // "END". With the header at 0 and "END" at 40, the frame is 43 characters.
                 string itemStr = cachedStr.Substring(indexHead, indexEnd - indexHead + 3);
@@ -1624,6 +1630,11 @@ namespace IPISystem
                     {
                         m_ListClientInfor[index].m_DataStr_Cached = cachedStr;
                         return;
+                    }
+                    if (indexHead > indexEnd)
+                    {
+                        cachedStr = cachedStr.Substring(indexHead);
+                        continue;
                     }
                     string itemStr = cachedStr.Substring(indexHead, indexEnd - indexHead + 3);
                     // Frames are labelled with the client's current name, so frames parsed before
