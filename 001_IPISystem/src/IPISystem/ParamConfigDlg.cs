@@ -422,9 +422,12 @@ namespace IPISystem
     
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-      // Closing is always cancelled and the form only hidden, so the same instance and its field
+      // A user close is cancelled and the form only hidden, so the same instance and its field
       // values survive for the next Show. Close() from Cancel or Escape ends up here too, and
-      // closing never disposes the form.
+      // a user close never disposes the form. Other close reasons proceed normally.
+      if (e.CloseReason != CloseReason.UserClosing)
+        return;
+
       e.Cancel = true;
       
       this.Visible = false;
