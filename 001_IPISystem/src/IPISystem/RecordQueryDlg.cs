@@ -492,7 +492,7 @@ namespace IPISystem
                         s = "";
                         for (int j = 0; j < Lvw_Data.Items[i].SubItems.Count; ++j)
                         {
-                            s += Lvw_Data.Items[i].SubItems[j].Text + ",";
+                            s += CsvField(Lvw_Data.Items[i].SubItems[j].Text) + ",";
                         }
 
                         if (s.EndsWith(","))
@@ -510,6 +510,15 @@ namespace IPISystem
                     MessageBox.Show(ex.Message.ToString(), m_SystemLanguage.m_RecordQueryDlgLanguage.m_ErrorMsg_Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
+        }
+
+        private static string CsvField(string text)
+        {
+            if (text.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+            {
+                return text;
+            }
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         private void OnSelectedIndexChanged_CbBUnit(object sender, EventArgs e)
