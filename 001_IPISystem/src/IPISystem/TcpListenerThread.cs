@@ -86,7 +86,8 @@ namespace IPISystem
 
                 ClientInfor NewClientInfor = new ClientInfor();
                 NewClientInfor.m_TcpClient = client;
-                m_ListClientInfor.Add(NewClientInfor);
+                lock (m_ListClientInfor)
+                    m_ListClientInfor.Add(NewClientInfor);
                 SendClientList_ToParent(client, (int)ClientListUpdateCode.eUpdateClientAdd);
 
                 //create TCP Client Receive message function
@@ -154,6 +155,7 @@ namespace IPISystem
             int i = 0;
             // Linear search by m_ClientName. With duplicate names the first entry wins. An empty
             // list or no match reaches the not-found block below.
+            lock (m_ListClientInfor)
             if (0 < m_ListClientInfor.Count)
             {
                 do
@@ -210,6 +212,7 @@ namespace IPISystem
             // clients.
             m_Started = false;
             int i = 0;
+            lock (m_ListClientInfor)
             if (0 < m_ListClientInfor.Count)
             {
                 do
@@ -236,7 +239,8 @@ namespace IPISystem
             }
             // The list is emptied before the clear notice is sent, so the UI receives the
             // already-empty list.
-            m_ListClientInfor.Clear();
+            lock (m_ListClientInfor)
+                m_ListClientInfor.Clear();
             SendClientList_ToParent(null, (int)ClientListUpdateCode.eUpdateClear);
             
         }
@@ -247,7 +251,8 @@ namespace IPISystem
             // this client.
             ClientInfor NewClientInfor = new ClientInfor();
             NewClientInfor.m_TcpClient = ClientParam;
-            m_ListClientInfor.Add(NewClientInfor);
+            lock (m_ListClientInfor)
+                m_ListClientInfor.Add(NewClientInfor);
             SendClientList_ToParent(ClientParam, (int)ClientListUpdateCode.eUpdateClientAdd);
             
         }
@@ -256,6 +261,7 @@ namespace IPISystem
         {
             string ErrorMsg;
             int i = 0;
+            lock (m_ListClientInfor)
             if (0 < m_ListClientInfor.Count)
             {
                 do
@@ -305,6 +311,7 @@ namespace IPISystem
         {
             string ErrorMsg;
             int i = 0;
+            lock (m_ListClientInfor)
             if (0 < m_ListClientInfor.Count)
             {
                 do
@@ -350,7 +357,8 @@ namespace IPISystem
         public void ClearList()
         {
             // Connections are left open. Only the list and the UI are reset.
-            m_ListClientInfor.Clear();
+            lock (m_ListClientInfor)
+                m_ListClientInfor.Clear();
             SendClientList_ToParent(null, (int)ClientListUpdateCode.eUpdateClear);
  
         }
