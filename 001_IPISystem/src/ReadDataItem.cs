@@ -36,19 +36,19 @@ public partial class ReadDataItem : IDisposable
 	public string GetCMD_SetVAndT(string DtuName, string ChannelName, float Voltage, float Temperature)
 	{
 		// Voltage gets two decimals and temperature one, so 3.3 and 25 become "3.30" and "25.0".
-		string voltage_Str = string.Format("{0:F2}", Voltage);
+		string voltage_Str = string.Format(this.m_CultureInfo, "{0:F2}", Voltage);
 		
-		string temperature_Str = string.Format("{0:F1}", Temperature);
+		string temperature_Str = string.Format(this.m_CultureInfo, "{0:F1}", Temperature);
 		
 		return this.GetCMD_SetVAndT(DtuName, ChannelName, voltage_Str, temperature_Str);
 	}
 
 	public string GetCMD_SetVAndT(string DtuName, string ChannelName, float Voltage, int Temperature)
 	{
-		string voltage_Str = string.Format("{0:F2}", Voltage);
+		string voltage_Str = string.Format(this.m_CultureInfo, "{0:F2}", Voltage);
 		
 		// The int is converted so it prints like the float overload, e.g. 25 gives "25.0".
-		string temperature_Str = string.Format("{0:F1}", Convert.ToSingle(Temperature));
+		string temperature_Str = string.Format(this.m_CultureInfo, "{0:F1}", Convert.ToSingle(Temperature));
 		
 		return this.GetCMD_SetVAndT(DtuName, ChannelName, voltage_Str, temperature_Str);
 	}
