@@ -44,6 +44,8 @@ public partial class SerialThread : IDisposable {
 
 
     private void DisposeManaged() {
+        this.m_TimerDelay.Dispose();
+        this.m_SerialPort.Dispose();
     }
     /// <summary>
     /// Each call builds a new port with COM1, 9600 baud, 8 data bits, no parity and one stop bit.
