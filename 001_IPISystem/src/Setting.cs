@@ -1456,7 +1456,8 @@ public class Setting : System.IDisposable
             mycommand.CommandText = strSql;
             mycommand.Parameters.AddWithValue("@name", itemName);
 
-            reader = mycommand.ExecuteReader();
+            using (reader = mycommand.ExecuteReader())
+            {
             // No row for this name means "not equal", so SaveToDb issues an UPDATE that changes no
             // rows.
             if (!reader.Read())
@@ -1471,6 +1472,7 @@ public class Setting : System.IDisposable
 
             // The stored text equals the current value, so SaveToDb skips this item.
             return true;
+            }
 
         }//end of using
 
