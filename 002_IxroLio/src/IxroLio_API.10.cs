@@ -741,7 +741,6 @@ namespace IxroLio
                     SqlCommandParam.Connection = m_Galralix_SqlConnection;
                     //---------------------------
                     SqlCommandParam.CommandText = SQLStr;
-                    SqlCommandParam.ExecuteNonQuery();
                     SqlDataAdapter SqlDataAdapterParam = new SqlDataAdapter(SqlCommandParam);
                     SqlDataAdapterParam.Fill(DataTableParam);
                     return true;
