@@ -717,8 +717,6 @@ namespace IxroLio
 
                     SqlCommandObj.CommandText = SQLStr;
 
-                    SqlCommandObj.ExecuteNonQuery();
-
                     SqlDataAdapter Adapter = new SqlDataAdapter(SqlCommandObj);
                     Adapter.Fill(DataTableParam);
                     return true;
