@@ -447,10 +447,10 @@ namespace IxroLio
             strData += "'" + t.ToString("yyyy-MM-dd HH:mm:ss") + "'" + ",";
 
             //通道
-            strData += "'" + CC2S(ServerDataParam.m_Channel) + "'" + ",";
+            strData += "'" + EscapeSqlText(CC2S(ServerDataParam.m_Channel)) + "'" + ",";
 
             //产品代号
-            strData += "'" + CC2S(ServerDataParam.m_ProductID) + "'" + ",";
+            strData += "'" + EscapeSqlText(CC2S(ServerDataParam.m_ProductID)) + "'" + ",";
 
             //轴总数
             strData += string.Format("{0}", ServerDataParam.m_AxisCount) + ",";
@@ -458,10 +458,10 @@ namespace IxroLio
             strData += GetStringFormArrayCPP(ServerDataParam.m_AxisName, ServerDataParam.m_AxisCount) + ",";
 
             //测试结果
-            strData += "'" + CC2S(ServerDataParam.m_TestResult) + "'" + ",";
+            strData += "'" + EscapeSqlText(CC2S(ServerDataParam.m_TestResult)) + "'" + ",";
 
             //订单信息
-            strData += "'" + CC2S(ServerDataParam.m_OrderInformation) + "'" + ",";
+            strData += "'" + EscapeSqlText(CC2S(ServerDataParam.m_OrderInformation)) + "'" + ",";
 
             //测试类型
             strData += string.Format("{0}", ServerDataParam.m_TestType) + ",";
@@ -470,7 +470,7 @@ namespace IxroLio
             strData += string.Format("{0}", ServerDataParam.m_TestWay) + ",";
 
             //测试温度
-            strData += "'" + CC2S(ServerDataParam.m_TestTemperature) + "'" + ",";
+            strData += "'" + EscapeSqlText(CC2S(ServerDataParam.m_TestTemperature)) + "'" + ",";
 
             //总测试项数
             strData += string.Format("{0}", ServerDataParam.m_TestResultCount) + ",";
@@ -508,7 +508,7 @@ namespace IxroLio
             strData += GetStringFormArrayCPP(ServerDataParam.m_ReserveDataData, ServerDataParam.m_ReserveDataCount) + ",";
 
             //备注
-            strData += "'" + CC2S(ServerDataParam.m_Note) + "'" + ") ";
+            strData += "'" + EscapeSqlText(CC2S(ServerDataParam.m_Note)) + "'" + ") ";
 
             return strData;
         }
@@ -527,13 +527,13 @@ namespace IxroLio
                         "2" == TIParam.m_ListColType[index] ||
                         "3" == TIParam.m_ListColType[index])
                     {
-                        strData += string.Format("'{0}',", ArrayDataStr[index]);
+                        strData += string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                     }
                     else
                     {
                         if ("4" == TIParam.m_ListColType[index])
                         {
-                            strData += string.Format("{0},", ArrayDataStr[index]);
+                            strData += string.Format("{0},", FormatSqlInt(ArrayDataStr[index]));
                         }
                         else
                         {
@@ -548,7 +548,7 @@ namespace IxroLio
                             }
                             else
                             {
-                                strData += string.Format("'{0}',", ArrayDataStr[index]);
+                                strData += string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                             }
                         }
                     }
@@ -631,14 +631,14 @@ namespace IxroLio
                                     || ((3)
                                         == ValType))))
                     {
-                        strSQL = strSQL + string.Format("'{0}' ", ArrayDataStr[index]);
+                        strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ArrayDataStr[index]));
                     }
                     else
                     {
                         if ((4)
                                     == ValType)
                         {
-                            strSQL = strSQL + string.Format("{0} ", ArrayDataStr[index]);
+                            strSQL = strSQL + string.Format("{0} ", FormatSqlInt(ArrayDataStr[index]));
                         }
                         else
                         {
@@ -659,7 +659,7 @@ namespace IxroLio
                             }
                             else
                             {
-                                strSQL = strSQL + string.Format("'{0}' ", ArrayDataStr[index]);
+                                strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ArrayDataStr[index]));
                             }
                         }
                     }
@@ -708,13 +708,13 @@ namespace IxroLio
                                 || (IxroLio_DataType.DT_DateTime == ValType)
                                 || (IxroLio_DataType.DT_Text == ValType))
                     {
-                        strSQL = strSQL + string.Format("'{0}' ", ArrayDataStr[index]);
+                        strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ArrayDataStr[index]));
                     }
                     else
                     {
                         if (IxroLio_DataType.DT_Int == ValType)
                         {
-                            strSQL = strSQL + string.Format("{0} ", ArrayDataStr[index]);
+                            strSQL = strSQL + string.Format("{0} ", FormatSqlInt(ArrayDataStr[index]));
                         }
                         else
                         {
@@ -729,7 +729,7 @@ namespace IxroLio
                             }
                             else
                             {
-                                strSQL = strSQL + string.Format("'{0}' ", ArrayDataStr[index]);
+                                strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ArrayDataStr[index]));
                             }
                         }
                     }
@@ -761,14 +761,14 @@ namespace IxroLio
                             || ((3)
                                 == ColType))))
             {
-                strSQL = strSQL + string.Format("'{0}' ", ColDataStr);
+                strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ColDataStr));
             }
             else
             {
                 if ((4)
                             == ColType)
                 {
-                    strSQL = strSQL + string.Format("{0} ", ColDataStr);
+                    strSQL = strSQL + string.Format("{0} ", FormatSqlInt(ColDataStr));
                 }
                 else
                 {
@@ -789,7 +789,7 @@ namespace IxroLio
                     }
                     else
                     {
-                        strSQL = strSQL + string.Format("'{0}' ", ColDataStr);
+                        strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ColDataStr));
                     }
                 }
             }
@@ -812,13 +812,13 @@ namespace IxroLio
                         || (IxroLio_DataType.DT_DateTime == ColType)
                         || (IxroLio_DataType.DT_Text == ColType))
             {
-                strSQL = strSQL + string.Format("'{0}' ", ColDataStr);
+                strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ColDataStr));
             }
             else
             {
                 if (IxroLio_DataType.DT_Int == ColType)
                 {
-                    strSQL = strSQL + string.Format("{0} ", ColDataStr);
+                    strSQL = strSQL + string.Format("{0} ", FormatSqlInt(ColDataStr));
                 }
                 else
                 {
@@ -833,7 +833,7 @@ namespace IxroLio
                     }
                     else
                     {
-                        strSQL = strSQL + string.Format("'{0}' ", ColDataStr);
+                        strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ColDataStr));
                     }
                 }
             }
@@ -878,14 +878,14 @@ namespace IxroLio
                                     || ("3"
                                         == TIParam.m_ListColType[ArrayColIndex[index]]))))
                     {
-                        strSQL = strSQL + string.Format("'{0}' ", ArrayDataStr[index]);
+                        strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ArrayDataStr[index]));
                     }
                     else
                     {
                         if ("4"
                                     == TIParam.m_ListColType[ArrayColIndex[index]])
                         {
-                            strSQL = strSQL + string.Format("{0} ", ArrayDataStr[index]);
+                            strSQL = strSQL + string.Format("{0} ", FormatSqlInt(ArrayDataStr[index]));
                         }
                         else
                         {
@@ -905,7 +905,7 @@ namespace IxroLio
                             }
                             else
                             {
-                                strSQL = strSQL + string.Format("'{0}' ", ArrayDataStr[index]);
+                                strSQL = strSQL + string.Format("'{0}' ", EscapeSqlText(ArrayDataStr[index]));
                             }
                         }
                     }
@@ -943,14 +943,14 @@ namespace IxroLio
                                     || ("3"
                                         == TIParam.m_ListColType[ArrayColIndex[index]]))))
                     {
-                        strSQL = strSQL + string.Format("'{0}',", ArrayDataStr[index]);
+                        strSQL = strSQL + string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                     }
                     else
                     {
                         if ("4"
                                     == TIParam.m_ListColType[ArrayColIndex[index]])
                         {
-                            strSQL = strSQL + string.Format("{0},", ArrayDataStr[index]);
+                            strSQL = strSQL + string.Format("{0},", FormatSqlInt(ArrayDataStr[index]));
                         }
                         else
                         {
@@ -970,7 +970,7 @@ namespace IxroLio
                             }
                             else
                             {
-                                strSQL = strSQL + string.Format("'{0}',", ArrayDataStr[index]);
+                                strSQL = strSQL + string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                             }
                         }
                     }
@@ -1014,14 +1014,14 @@ namespace IxroLio
                                     || ((3)
                                         == ValType))))
                     {
-                        strSQL = strSQL + string.Format("'{0}',", ArrayDataStr[index]);
+                        strSQL = strSQL + string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                     }
                     else
                     {
                         if ((4)
                                     == ValType)
                         {
-                            strSQL = strSQL + string.Format("{0},", ArrayDataStr[index]);
+                            strSQL = strSQL + string.Format("{0},", FormatSqlInt(ArrayDataStr[index]));
                         }
                         else
                         {
@@ -1042,7 +1042,7 @@ namespace IxroLio
                             }
                             else
                             {
-                                strSQL = strSQL + string.Format("'{0}',", ArrayDataStr[index]);
+                                strSQL = strSQL + string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                             }
                         }
                     }
@@ -1080,13 +1080,13 @@ namespace IxroLio
                                 || (IxroLio_DataType.DT_DateTime == ValType)
                                 || (IxroLio_DataType.DT_Text == ValType))
                     {
-                        strSQL = strSQL + string.Format("'{0}',", ArrayDataStr[index]);
+                        strSQL = strSQL + string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                     }
                     else
                     {
                         if (IxroLio_DataType.DT_Int == ValType)
                         {
-                            strSQL = strSQL + string.Format("{0},", ArrayDataStr[index]);
+                            strSQL = strSQL + string.Format("{0},", FormatSqlInt(ArrayDataStr[index]));
                         }
                         else
                         {
@@ -1101,7 +1101,7 @@ namespace IxroLio
                             }
                             else
                             {
-                                strSQL = strSQL + string.Format("'{0}',", ArrayDataStr[index]);
+                                strSQL = strSQL + string.Format("'{0}',", EscapeSqlText(ArrayDataStr[index]));
                             }
                         }
                     }
