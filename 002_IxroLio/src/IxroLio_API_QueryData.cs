@@ -787,7 +787,6 @@ namespace IxroLio
                     SqlCommand CommandEcho = new SqlCommand();
                     CommandEcho.Connection = m_Galralix_SqlConnection;
                     CommandEcho.CommandText = SQLStr;
-                    CommandEcho.ExecuteNonQuery();
                     SqlDataAdapter SQLAdapter = new SqlDataAdapter(CommandEcho);
                     SQLAdapter.Fill(DataTableParam);
                     return true;                
