@@ -433,9 +433,13 @@ namespace IPISystem
 
 		private void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is cancelled and the form is only hidden, so this instance and everything
+			// A user close is cancelled and the form only hidden, so this instance and everything
 			// typed into it survive. The owner can show it again and call SetSetting or
-			// Refresh_Collector on it. Dispose is never reached through the close button.
+			// Refresh_Collector on it. Dispose is never reached through the close button. Other
+			// close reasons, such as a shutdown, proceed normally.
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
+
 			e.Cancel = true;
 			this.Visible = false;
 		}
