@@ -119,6 +119,14 @@ namespace IPISystem.Tests
                 list.Items[1].Selected = true;
                 Assert.Equal("U002", Get<TextBox>(dlg, "TxtCollector").Text);
                 Assert.Equal(2.5f, float.Parse(Get<TextBox>(dlg, "TxtDataX_1").Text));
+
+                // Deleting the selected row 0 shows the record that takes its place.
+                list.Items[0].Selected = true;
+                Button delete = Get<Button>(dlg, "BtnDelete");
+                delete.Visible = true;
+                delete.PerformClick();
+                Pump(() => list.Items.Count == 1);
+                Assert.Equal("U002", Get<TextBox>(dlg, "TxtCollector").Text);
             }
             finally
             {
@@ -162,6 +170,41 @@ namespace IPISystem.Tests
                 SQLiteConnection.ClearAllPools();
             }
             Assert.Equal(new List<string> { "U001/P001/1", "U001/P001/0", "U002/P001/1" }, ReadBaseLineDb());
+        }
+
+        [Fact]
+        public void EditDlg_AfterDeletingRowZero_ShowsTheNextRecord_AndModifyKeepsItsOwnCollectorChannelAndTime()
+        {
+            WriteBaseLineDb(Row("U001", "P001", 1, true, 2.5f), Row("U001", "P001", 3, false, 0.125f));
+
+            BaseLineEditDlg dlg = new BaseLineEditDlg();
+            dlg.Show();
+            Pump(() => dlg.Visible);
+            try
+            {
+                ListView list = Get<ListView>(dlg, "Lvw_BaseLine");
+                TextBox dataX = Get<TextBox>(dlg, "TxtDataX_1");
+                list.Items[0].Selected = true;
+                Get<Button>(dlg, "BtnDelete").PerformClick();
+                Pump(() => list.Items.Count == 1);
+                Assert.Equal(0.125f, float.Parse(dataX.Text));
+                Assert.Equal(3, Get<DateTimePicker>(dlg, "DTP_Time").Value.Minute);
+
+                // Only a sensor value changes: the record is not a duplicate of itself.
+                dataX.Text = "1.750";
+                Button modify = Get<Button>(dlg, "BtnModify");
+                modify.Visible = true;
+                modify.PerformClick();
+                Assert.Equal("Manual_Modify", list.Items[0].SubItems[4].Text);
+                Get<Button>(dlg, "BtnOK").PerformClick();
+            }
+            finally
+            {
+                dlg.Close();
+                dlg.Dispose();
+                SQLiteConnection.ClearAllPools();
+            }
+            Assert.Equal(new List<string> { "U001/P001/0" }, ReadBaseLineDb());
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 // The forms and the working folder are shared by the whole process: the tests run one at a time.
@@ -43,7 +45,17 @@ namespace IPISystem.Tests
             {
                 record.AddItem(new RecordItem { m_RecordDate = when, m_RecordTime = when, m_CollectorName = "U001", m_ChannelName = channel, m_TotalCount = 1, m_SensorID = 1, m_SensorLength = 0.5f, m_AngleX = 1.23456f, m_AngleY = -2f, m_Temperature = 21f });
             }
-            record.AddItem(new RecordItem { m_RecordDate = when.AddDays(3), m_RecordTime = when, m_CollectorName = "U001", m_ChannelName = "P001", m_TotalCount = 1, m_SensorID = 1 });
+            // On a PC with a decimal comma the numbers are written the same way.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                record.AddItem(new RecordItem { m_RecordDate = when.AddDays(3), m_RecordTime = when, m_CollectorName = "U001", m_ChannelName = "P001", m_TotalCount = 1, m_SensorID = 1, m_AngleX = 0.5f });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             record.CommitDataBase();
 
             // A second connection, as RecordQueryDlg uses, sees only committed rows.

@@ -106,6 +106,8 @@ namespace IPISystem.Tests
             Get<ComboBox>(frame, "CbBShowDataType").SelectedIndex = 3;
             Get<ComboBox>(frame, "CbBCalculationOrder").SelectedIndex = 1;
             Assert.Equal(3, Get<int>(frame, "m_DataShowTypeIndex"));
+            // An emptied port box keeps the saved port and does not stop the rest from being saved.
+            Get<TextBox>(frame, "TxtDevicePort").Text = "";
             CloseFrame(frame);
             Assert.Contains(m_MessageTexts, t => t.Contains("退出程序"));
 
@@ -117,6 +119,7 @@ namespace IPISystem.Tests
             Assert.Equal(3, Get<ComboBox>(frame, "CbBShowDataType").SelectedIndex);
             Assert.Equal(1, Get<ComboBox>(frame, "CbBCalculationOrder").SelectedIndex);
             Assert.Equal("累积位移", Get<ComboBox>(frame, "CbBShowDataType").SelectedItem);
+            Assert.Equal("8000", Get<TextBox>(frame, "TxtDevicePort").Text);
             CloseFrame(frame);
         }
 

@@ -50,12 +50,11 @@ namespace IPISystem.Tests
             Assert.InRange(sent, before.AddSeconds(-1), DateTime.Now);
         });
 
-        // Set V&T formats its numbers in the PC's culture.
         [Fact]
-        public void SetVAndT_GivesTwoDecimalsOfVoltageAndOneOfTemperature()
+        public void SetVAndT_GivesTwoDecimalsOfVoltageAndOneOfTemperature_UnderAnyCulture() => UnderGermanCulture(() =>
         {
             Assert.Equal(Head + "017,P001,3.30,25.0,END", new ReadDataItem().GetCMD_SetVAndT("U001", "P001", 3.3f, 25));
-        }
+        });
 
         [Fact]
         public void Parser_ReadsADataFrameWithASentinelSensor_UnderAnyCulture() => UnderGermanCulture(() =>
