@@ -212,7 +212,7 @@ namespace IPISystem.Tests
             Assert.True(Api.CreateTable("Record", Columns.Length, Columns, Types, new bool[Columns.Length]), Api.GetLastError());
             Assert.True(Api.ReloadTabelInformation());
 
-            fixed (char* Channel = "CH1", Product = "P-7", Result = "Pass", Order = "", Temperature = "25", Note = "ok", X = "X", Y = "Y")
+            fixed (char* Channel = "CH1", Product = "P-7", Result = "Pass", Order = "", Temperature = "25", Note = "it's ok", X = "X", Y = "Y")
             {
                 char** Axis = stackalloc char*[2];
                 Axis[0] = X;
@@ -236,6 +236,7 @@ namespace IPISystem.Tests
 
             DataRow Row = All(Api, "Record").Rows[0];
             Assert.Equal("CH1", Row["Channel"]);
+            Assert.Equal("it's ok", Row["Note"]);
             Assert.Equal(2, Row["AxisCount"]);
             Assert.Equal("X@Galralix@Y", Row["AxisName"]);
             Assert.Equal("", Row["TestResultName"]);
