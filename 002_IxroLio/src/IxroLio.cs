@@ -636,7 +636,7 @@ namespace IxroLio
                     Int32 Index = ArrayLength;
                     do
                     {
-                        Temp = Temp + EscapeSqlText(CC2S(((char**)ArrayCPP)[0])) + m_Galralix_Separator;
+                        Temp = Temp + EscapeSqlText(CC2S(ArrayCPP[0])) + m_Galralix_Separator;
                         ArrayCPP += 1;
                         Index--;
                     } while (Index > 0);

@@ -450,13 +450,12 @@ namespace IPISystem
 			args[0] = m_Com_Type;
 			try
 			{
-				Form owner = m_Owner;
-				MainFrame mainFrame = (MainFrame)owner;
+				MainFrame mainFrame = (MainFrame)m_Owner;
 				// BeginInvoke queues the call on the owner's UI thread and returns without
 				// waiting. The args array supplies m_Com_Type as the single argument. If SetOwner
 				// was never called, or the owner is not a MainFrame, the exception is swallowed
 				// and the button does nothing.
-				owner.BeginInvoke((Delegate)mainFrame.Thread_DtuSetting_RefreshCollectorList, args);
+				m_Owner.BeginInvoke(mainFrame.Thread_DtuSetting_RefreshCollectorList, args);
 			}
 			catch (Exception)
 			{

@@ -187,9 +187,9 @@ namespace IPISystem
                         return true;
                             
                         }
-                        catch(Exception eee)
+                        catch(Exception err)
                             {
-                                ErrorMsg = eee.Message.ToString() + "Client Name:" + ClientName;
+                                ErrorMsg = err.Message.ToString() + "Client Name:" + ClientName;
                                 m_Last_Error = ErrorMsg;
                                 SendErrorMsg_ToParent(ClientName, ErrorMsg);
                                 return false;
@@ -288,9 +288,9 @@ namespace IPISystem
                         return true;
 
                     }
-                    catch (Exception eee)
+                    catch (Exception err)
                     {
-                        ErrorMsg = eee.Message.ToString() + "Client Name:" + ClientName ;
+                        ErrorMsg = err.Message.ToString() + "Client Name:" + ClientName ;
                         m_Last_Error = ErrorMsg;
                         SendErrorMsg_ToParent(ClientName, ErrorMsg);
                         return false;
@@ -336,9 +336,9 @@ namespace IPISystem
                         return true;
 
                     }
-                    catch (Exception eee)
+                    catch (Exception err)
                     {
-                        ErrorMsg = eee.Message.ToString() + "Client ID:" + ClientParam.Client.RemoteEndPoint.ToString() ;
+                        ErrorMsg = err.Message.ToString() + "Client ID:" + ClientParam.Client.RemoteEndPoint.ToString() ;
                         m_Last_Error = ErrorMsg;
                         SendErrorMsg_ToParent(ClientParam, ErrorMsg);
                         return false;
@@ -377,11 +377,10 @@ namespace IPISystem
 
             try
             {
-                Form abc = m_Owner;
                 // BeginInvoke queues the handler on the UI thread and returns at once. It fails if
                 // m_Owner is not a MainFrame or its window handle does not exist yet. Such
                 // failures are only recorded in m_Last_Error.
-                abc.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_DataRecieved, MessageParam);
+                m_Owner.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_DataRecieved, MessageParam);
             }
             catch (Exception err)
             {
@@ -403,8 +402,7 @@ namespace IPISystem
 
             try
             {
-                Form abc = m_Owner;
-                abc.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_DataSend, MessageParam);
+                m_Owner.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_DataSend, MessageParam);
             }
             catch (Exception err)
             {
@@ -426,8 +424,7 @@ namespace IPISystem
 
             try
             {
-                Form abc = m_Owner;
-                abc.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_DataSend, MessageParam);
+                m_Owner.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_DataSend, MessageParam);
             }
             catch (Exception err)
             {
@@ -451,9 +448,7 @@ namespace IPISystem
             
             try
             {
-                Form abc = m_Owner;
-
-                abc.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_ClientUpdate, MessageParam);
+                m_Owner.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_ClientUpdate, MessageParam);
             }
             catch (Exception err)
             {
@@ -471,9 +466,7 @@ namespace IPISystem
 
             try
             {
-                Form abc = m_Owner;
-
-                abc.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_ErrorMsgFromClientName, MessageParam);
+                m_Owner.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_ErrorMsgFromClientName, MessageParam);
             }
             catch (Exception err)
             {
@@ -489,9 +482,7 @@ namespace IPISystem
             MessageParam[1] = MsgStr;
             try
             {
-                Form abc = m_Owner;
-
-                abc.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_ErrorMsg, MessageParam);
+                m_Owner.BeginInvoke(((MainFrame)m_Owner).Thread_TcpListenerThread_ErrorMsg, MessageParam);
             }
             catch (Exception err)
             {
