@@ -251,10 +251,10 @@ namespace IPISystem
                 return;
             }
             string tem_CollectorName;
-            string tem_DispalyName;
+            string tem_ChannelName;
             bool tem_IsDefault;
             tem_CollectorName = m_List_BaseLine[tem_Index].m_CollectorName;
-            tem_DispalyName = m_List_BaseLine[tem_Index].m_ChannelName;
+            tem_ChannelName = m_List_BaseLine[tem_Index].m_ChannelName;
             tem_IsDefault = m_List_BaseLine[tem_Index].m_IsDefault;
             // Removes from both collections at the same index to keep them aligned.
             m_List_BaseLine.RemoveAt(tem_Index);
@@ -273,7 +273,7 @@ namespace IPISystem
                 for (int i = 0; i < m_List_BaseLine.Count; i++)
                 {
                     if (tem_CollectorName == m_List_BaseLine[i].m_CollectorName
-                        && tem_DispalyName == m_List_BaseLine[i].m_ChannelName)
+                        && tem_ChannelName == m_List_BaseLine[i].m_ChannelName)
                     {
                         m_List_BaseLine[i].m_Data_AsDefault = 1;
                         m_List_BaseLine[i].m_IsDefault = true;
