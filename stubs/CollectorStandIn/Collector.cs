@@ -1,5 +1,5 @@
 // Stand-in for one inclinometer collector (DTU) that IPISystem reads: its state and its answers to the
-// commands that 001_IPISystem/src/ReadDataItem.cs builds and parses. CollectorStandIn.cs carries it over a
+// commands that IPISystem/src/ReadDataItem.cs builds and parses. CollectorStandIn.cs carries it over a
 // serial line or a TCP connection.
 //
 // State: a name; per channel P001/P002 the configured sensors (id = station address, length) and the

@@ -1,5 +1,5 @@
 // Stand-in for the inclinometer collectors / DTUs that IPISystem reads (the protocol is the one that
-// 001_IPISystem/src/ReadDataItem.cs builds and parses): this machine has no such devices. It keeps each
+// IPISystem/src/ReadDataItem.cs builds and parses): this machine has no such devices. It keeps each
 // collector's state (Collector.cs), answers every command of the device protocol from that state and
 // produces readings, in one of two modes:
 //   serial  several collectors on one serial bus, spoken to over stdin/stdout. socat gives it a pty

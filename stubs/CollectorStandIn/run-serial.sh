@@ -4,7 +4,7 @@
 # SerialPort.GetPortNames lists; making the link needs root). Stop it with Ctrl-C.
 # Usage: run-serial.sh [/dev/ttyUSB0] [stand-in options, e.g. --collectors U001,U002 --missing U001:P001:2]
 # The program must then run with the library preloaded:
-#   LD_PRELOAD=<this folder>/bin/ptyfix.so MONO_IOMAP=all mono 001_IPISystem/bin/Debug/net48/IPISystem.exe
+#   LD_PRELOAD=<this folder>/bin/ptyfix.so MONO_IOMAP=all mono IPISystem/bin/Debug/net48/IPISystem.exe
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 link=/dev/ttyUSB0

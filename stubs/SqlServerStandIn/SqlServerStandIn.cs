@@ -1,5 +1,5 @@
-// Stands in for Microsoft SQL Server, the database server that 002_IxroLio (IxroLio_API) and
-// 001_IPISystem's DataBase_SQLServer reach through System.Data.SqlClient. It is not part of the product.
+// Stands in for Microsoft SQL Server, the database server that IxroLio (IxroLio_API) and
+// IPISystem's DataBase_SQLServer reach through System.Data.SqlClient. It is not part of the product.
 // It listens for TDS 7.4 on 127.0.0.1:<port>, keeps one SQLite file per Initial Catalog
 // (<folder>/<catalog>.db) and runs the SQL there through Mono.Data.Sqlite (see SqlRunner.cs for the
 // T-SQL forms it translates). No TLS, no MARS, no transactions, no stored procedures but sp_executesql.

@@ -7,7 +7,7 @@ using Xunit;
 namespace IPISystem.Tests
 {
     // The device protocol: the command builders and the frame parser in ReadDataItem
-    // (001_IPISystem/src/ReadDataItem.cs).
+    // (IPISystem/src/ReadDataItem.cs).
     public class ReadDataItemTests
     {
         private const string Head = "ZC-INFORMATION,U001,";
