@@ -57,14 +57,14 @@ public class BaseLineData_SQL : IDisposable
 	public SQLiteDataReader QueryAll()
 	{
 		SQLiteCommand cmd = null;
-		SQLiteDataReader b;
+		SQLiteDataReader reader;
 		try
 		{
 			cmd = new SQLiteCommand(this.m_realdb.GetDB());
 			string text = "SELECT * FROM BaseLine ;";
 			
 			cmd.CommandText = text;
-			b = cmd.ExecuteReader();
+			reader = cmd.ExecuteReader();
 		}
 		finally
 		{
@@ -74,7 +74,7 @@ public class BaseLineData_SQL : IDisposable
 			}
 		}
 		
-		return b;
+		return reader;
 	}
 
 	/// <summary>
@@ -121,21 +121,19 @@ public class BaseLineData_SQL : IDisposable
 		// another name, the database is reopened in the same directory under the current month's
 		// name before inserting.
 		DateTime now = DateTime.Now;
-		string str = now.ToString("yyyy-MM");
-		string b = str + ".db";
+		string name = now.ToString("yyyy-MM") + ".db";
 		FileInfo fi = new FileInfo(this.m_realdb.GetFullpath());
-		if (!b.Equals(fi.Name))
+		if (!name.Equals(fi.Name))
 		{
 			DirectoryInfo dir = fi.Directory;
 			this.m_realdb.Close();
-			this.m_realdb.Open(dir.FullName, b);
+			this.m_realdb.Open(dir.FullName, name);
 		}
-		SQLiteConnection sQLiteConnection = this.m_realdb.GetDB();
+		SQLiteConnection connection = this.m_realdb.GetDB();
 		int lastInsertRowId;
-		SQLiteCommand sQLiteCommand = new SQLiteCommand(sQLiteConnection);
+		icmd = new SQLiteCommand(connection);
 		try
 		{
-			icmd = sQLiteCommand;
 			string text = "INSERT INTO BaseLine(RecordDate,RecordTime,CollectorName,ChannelName,TotalCount,SensorID,SensorLength,AngleX,AngleY,Temperature,Remark) VALUES(";
 			
 			// Dates and numbers are written into the SQL text; names and remark go as parameters,
@@ -171,7 +169,7 @@ public class BaseLineData_SQL : IDisposable
 			icmd.Parameters.AddWithValue("@ChannelName", item.m_ChannelName);
 			icmd.Parameters.AddWithValue("@Remark", item.m_Remark);
 			icmd.ExecuteNonQuery();
-			lastInsertRowId = (int)sQLiteConnection.LastInsertRowId;
+			lastInsertRowId = (int)connection.LastInsertRowId;
 		}
 		finally
 		{
@@ -188,12 +186,11 @@ public class BaseLineData_SQL : IDisposable
 	public int AddItem(BaseLineData BaseLineParam)
 	{
 		SQLiteCommand icmd = null;
-		SQLiteConnection sQLiteConnection = this.m_realdb.GetDB();
+		SQLiteConnection connection = this.m_realdb.GetDB();
 		int lastInsertRowId;
-		SQLiteCommand sQLiteCommand = new SQLiteCommand(sQLiteConnection);
+		icmd = new SQLiteCommand(connection);
 		try
 		{
-			icmd = sQLiteCommand;
 			string text;
 			try
 			{
@@ -239,7 +236,7 @@ public class BaseLineData_SQL : IDisposable
 			{
 				MessageBox.Show(ex.Message.ToString());
 			}
-			lastInsertRowId = (int)sQLiteConnection.LastInsertRowId;
+			lastInsertRowId = (int)connection.LastInsertRowId;
 		}
 		finally
 		{
@@ -252,12 +249,11 @@ public class BaseLineData_SQL : IDisposable
 	public int UpdateItem(BaseLineData BaseLineParam)
 	{
 		SQLiteCommand icmd = null;
-		SQLiteConnection sQLiteConnection = this.m_realdb.GetDB();
+		SQLiteConnection connection = this.m_realdb.GetDB();
 		int lastInsertRowId;
-		SQLiteCommand sQLiteCommand = new SQLiteCommand(sQLiteConnection);
+		icmd = new SQLiteCommand(connection);
 		try
 		{
-			icmd = sQLiteCommand;
 			try
 			{
 				string text = "UPDATE BaseLine SET ";
@@ -298,7 +294,7 @@ public class BaseLineData_SQL : IDisposable
 			{
 				MessageBox.Show(ex.Message.ToString());
 			}
-			lastInsertRowId = (int)sQLiteConnection.LastInsertRowId;
+			lastInsertRowId = (int)connection.LastInsertRowId;
 		}
 		finally
 		{
@@ -311,18 +307,17 @@ public class BaseLineData_SQL : IDisposable
 	public int AddListItem(List<BaseLineData> List_BaseLine)
 	{
 		SQLiteCommand icmd = null;
-		SQLiteConnection sQLiteConnection = this.m_realdb.GetDB();
+		SQLiteConnection connection = this.m_realdb.GetDB();
 		
 		// All inserts share one transaction, so on any failure the rollback leaves none of the
 		// list in the table. An empty list commits nothing.
-		SQLiteTransaction transaction = sQLiteConnection.BeginTransaction();
+		SQLiteTransaction transaction = connection.BeginTransaction();
 		int lastInsertRowId;
 		try
 		{
-			SQLiteCommand sQLiteCommand = new SQLiteCommand(sQLiteConnection);
+			icmd = new SQLiteCommand(connection);
 			try
 			{
-				icmd = sQLiteCommand;
 				for (int i = 0; i < List_BaseLine.Count; i = i + 1)
 				{
 					string text = "INSERT INTO BaseLine(CollectorName,ChannelName,RecordDate,TotalCount,ListSensorID,ListLength,ListDataX,ListDataY,ListTemperature,AsDefault,Remark) VALUES(";
@@ -372,7 +367,7 @@ public class BaseLineData_SQL : IDisposable
 				MessageBox.Show(ex.Message.ToString());
 				transaction.Rollback();
 			}
-			lastInsertRowId = (int)sQLiteConnection.LastInsertRowId;
+			lastInsertRowId = (int)connection.LastInsertRowId;
 		}
 		finally
 		{
@@ -385,7 +380,7 @@ public class BaseLineData_SQL : IDisposable
 	public SQLiteDataReader QueryFromDate(DateTime Date_Begin, DateTime Date_End, DateTime Time_Begin, DateTime Time_End, string CollectorName, string ChannelName)
 	{
 		SQLiteCommand cmd = null;
-		SQLiteDataReader b;
+		SQLiteDataReader reader;
 		try
 		{
 			cmd = new SQLiteCommand(this.m_realdb.GetDB());
@@ -416,7 +411,7 @@ public class BaseLineData_SQL : IDisposable
 			text += ";";
 			
 			cmd.CommandText = text;
-			b = cmd.ExecuteReader();
+			reader = cmd.ExecuteReader();
 		}
 		finally
 		{
@@ -426,13 +421,13 @@ public class BaseLineData_SQL : IDisposable
 			}
 		}
 		cmd.Dispose();
-		return b;
+		return reader;
 	}
 
 	public SQLiteDataReader QueryFromDate(DateTime date)
 	{
 		SQLiteCommand cmd = null;
-		SQLiteDataReader b;
+		SQLiteDataReader reader;
 		try
 		{
 			cmd = new SQLiteCommand(this.m_realdb.GetDB());
@@ -441,7 +436,7 @@ public class BaseLineData_SQL : IDisposable
 			string commandText = "SELECT * FROM BaseLine WHERE strftime('%Y-%m-%d',RecordDate)=" + string.Format("'{0}';", date.ToString("yyyy-MM-dd"));
 			
 			cmd.CommandText = commandText;
-			b = cmd.ExecuteReader();
+			reader = cmd.ExecuteReader();
 		}
 		finally
 		{
@@ -451,13 +446,13 @@ public class BaseLineData_SQL : IDisposable
 			}
 		}
 		cmd.Dispose();
-		return b;
+		return reader;
 	}
 
 	public SQLiteDataReader QueryFromDate1(DateTime date_Begin, DateTime date_End, DateTime timeBegin, DateTime timeEnd, bool CheckSpeedAlarm, bool CheckGammaAlarm, bool CheckNeutronAlarm)
 	{
 		SQLiteCommand cmd = null;
-		SQLiteDataReader b;
+		SQLiteDataReader reader;
 		try
 		{
 			cmd = new SQLiteCommand(this.m_realdb.GetDB());
@@ -472,7 +467,7 @@ public class BaseLineData_SQL : IDisposable
 			text += ";";
 			
 			cmd.CommandText = text;
-			b = cmd.ExecuteReader();
+			reader = cmd.ExecuteReader();
 		}
 		finally
 		{
@@ -482,7 +477,7 @@ public class BaseLineData_SQL : IDisposable
 			}
 		}
 		cmd.Dispose();
-		return b;
+		return reader;
 	}
 
 
