@@ -213,7 +213,6 @@ public class EmailAlarm : IDisposable
 
             Message = string.Format("[{0}]: Send Canceled!", token);
         }
-        Form form;
         int RvNum;
         if (e.Error != null)
         {
@@ -236,14 +235,13 @@ public class EmailAlarm : IDisposable
 
             try
             {
-                form = m_Owner;
                 // The owner must be a MainFrame; a null owner or another form type throws inside
                 // the try, and that send result is not reported.
-                MainFrame mainFrame = (MainFrame)form;
+                MainFrame mainFrame = (MainFrame)m_Owner;
 
                 // BeginInvoke queues the report on the owner's UI thread and returns without
                 // waiting for it to run.
-                form.BeginInvoke(mainFrame.Thread_SendCompleted_MailAlarm, paramArray);
+                m_Owner.BeginInvoke(mainFrame.Thread_SendCompleted_MailAlarm, paramArray);
 
             }
             catch (Exception ee)

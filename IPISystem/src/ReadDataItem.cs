@@ -328,7 +328,7 @@ public partial class ReadDataItem : IDisposable
 		for (byte b = 0; b < length; b++)
 		{
 			
-			RCRdata = (ushort)(sentdata[(int)b] ^ RCRdata);
+			RCRdata = (ushort)(sentdata[b] ^ RCRdata);
 			for (byte b2 = 0; b2 < 8; b2++)
 			{
 				if ((RCRdata & 1) != 0)

@@ -593,7 +593,7 @@ namespace IxroLio
                 Int32 Index = 0;
                 while (Index < ColCount)
                 {
-                    Temp[Index] = (IxroLio_DataType)DTA[Index];
+                    Temp[Index] = DTA[Index];
                     Index++;
                 }
                 return Temp;

@@ -678,12 +678,11 @@ namespace IPISystem
             object[] tem_objects = { "Add From RealData!" };
             try
             {
-                Form tem_Form = this.m_Owner;
-                MainFrame tem_MainFrame = (MainFrame)tem_Form;
+                MainFrame tem_MainFrame = (MainFrame)this.m_Owner;
                 // BeginInvoke queues the owner's update delegate on the owner's UI thread and
                 // returns without waiting for it. If the owner is null or not a MainFrame, the
                 // exception is caught and false is returned.
-                tem_Form.BeginInvoke(tem_MainFrame.Thread_BaseLine_Update, tem_objects);
+                this.m_Owner.BeginInvoke(tem_MainFrame.Thread_BaseLine_Update, tem_objects);
                 return true;
             }
             catch (Exception tem_Exception)

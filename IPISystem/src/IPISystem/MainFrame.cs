@@ -2267,7 +2267,7 @@ namespace IPISystem
         /// </summary>
         private void DoAlarm(string AlarmMsgStr)
         {
-            SetControlText((Control)label_AlarmInfor, AlarmMsgStr, 1);
+            SetControlText(label_AlarmInfor, AlarmMsgStr, 1);
             label_AlarmInfor.Visible = true;
             if (m_Setting.GetSoundAlarmEnabled() == 1)
             {

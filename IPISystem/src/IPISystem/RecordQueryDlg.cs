@@ -61,7 +61,7 @@ namespace IPISystem
                 return;
             }
             m_LanguageType = LanguageType;
-            m_SystemLanguage = new SystemLanguage((int)LanguageType);
+            m_SystemLanguage = new SystemLanguage(LanguageType);
             // Any type other than 0 is treated as language 1.
             m_SystemLanguage.m_LanguageType = (IPISystem.LanguageType)((m_LanguageType == 0) ? 0 : 1);
             m_SystemLanguage.SetLanguageType((IPISystem.LanguageType)((m_LanguageType == 0) ? 0 : 1));
