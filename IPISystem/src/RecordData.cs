@@ -338,8 +338,7 @@ public class AngleData : IDisposable
         m_Angle_Now = 0;
         m_Angle_Gap = 0;
         m_Angle_Display = 0;
-        // Literal 0 is the only integer that converts to an enum without a cast.
-        m_Angle_Direction = 0;
+        m_Angle_Direction = AngleDirection.X;
     }
 
     public void Reset()
@@ -349,7 +348,7 @@ public class AngleData : IDisposable
         m_Angle_Now = 0;
         m_Angle_Gap = 0;
         m_Angle_Display = 0;
-        m_Angle_Direction = 0;
+        m_Angle_Direction = AngleDirection.X;
     }
 
     protected virtual void Dispose(bool auto_dispose)

@@ -69,8 +69,8 @@ namespace IPISystem
             // Every non-zero argument maps to language 1, so only two languages exist here.
             // m_LanguageType still keeps the raw value, so calling with 2 and then 3 rebuilds the
             // same language twice.
-            m_SystemLanguage.m_LanguageType = (IPISystem.LanguageType)(LanguageType == 0 ? 0 : 1);
-            m_SystemLanguage.SetLanguageType((IPISystem.LanguageType)(LanguageType == 0 ? 0 : 1));
+            m_SystemLanguage.m_LanguageType = LanguageType == 0 ? IPISystem.LanguageType.English : IPISystem.LanguageType.Chinese;
+            m_SystemLanguage.SetLanguageType(LanguageType == 0 ? IPISystem.LanguageType.English : IPISystem.LanguageType.Chinese);
 
             Text = m_SystemLanguage.m_BaseLineConfigDlgLanguage.m_Title;
             ColHeader_Date.Text = m_SystemLanguage.m_BaseLineConfigDlgLanguage.m_ColHeader_Date;

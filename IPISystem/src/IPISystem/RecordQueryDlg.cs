@@ -63,8 +63,8 @@ namespace IPISystem
             m_LanguageType = LanguageType;
             m_SystemLanguage = new SystemLanguage(LanguageType);
             // Any type other than 0 is treated as language 1.
-            m_SystemLanguage.m_LanguageType = (IPISystem.LanguageType)((m_LanguageType == 0) ? 0 : 1);
-            m_SystemLanguage.SetLanguageType((IPISystem.LanguageType)((m_LanguageType == 0) ? 0 : 1));
+            m_SystemLanguage.m_LanguageType = m_LanguageType == 0 ? IPISystem.LanguageType.English : IPISystem.LanguageType.Chinese;
+            m_SystemLanguage.SetLanguageType(m_LanguageType == 0 ? IPISystem.LanguageType.English : IPISystem.LanguageType.Chinese);
 
             this.Text = m_SystemLanguage.m_RecordQueryDlgLanguage.m_Title;
             this.label_DateTime_Begin.Text = m_SystemLanguage.m_RecordQueryDlgLanguage.m_label_DateTime_Begin;

@@ -123,7 +123,7 @@ namespace IPISystem
 				m_LanguageType = LanguageType;
 				m_SystemLanguage = new SystemLanguage(LanguageType);
 				// Any nonzero language type maps to 1.
-				m_SystemLanguage.m_LanguageType = (IPISystem.LanguageType)(LanguageType == 0 ? 0 : 1);
+				m_SystemLanguage.m_LanguageType = LanguageType == 0 ? IPISystem.LanguageType.English : IPISystem.LanguageType.Chinese;
 				m_SystemLanguage.SetLanguageType(m_SystemLanguage.m_LanguageType);
 				//根据语言不同，修改界面
 				this.Text = m_SystemLanguage.m_SPSettingDlgLanguage.m_Title;
@@ -207,8 +207,8 @@ namespace IPISystem
 			TxtWriteBufferSize_SerialPort.Enabled = false;
 
 			m_SystemLanguage = new SystemLanguage(0);
-			m_SystemLanguage.m_LanguageType = (LanguageType)0;
-			m_SystemLanguage.SetLanguageType((LanguageType)0);
+			m_SystemLanguage.m_LanguageType = LanguageType.English;
+			m_SystemLanguage.SetLanguageType(LanguageType.English);
 			// -1 matches no real language type, which forces the first SetupLanguage call to
 			// relabel the dialog.
 			m_LanguageType = -1;
