@@ -212,12 +212,13 @@ public class Setting_PC : IDisposable {
             string cmdText = "SELECT value from option where name=@name;";
             sQLiteCommand.CommandText = cmdText;
             sQLiteCommand.Parameters.AddWithValue("@name", itemName);
-            SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-            if(!sQLiteDataReader.Read()) {
-                return false;
-            }
-            if(!sQLiteDataReader.GetString(0).Equals(configValue)) {
-                return false;
+            using(SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader()) {
+                if(!sQLiteDataReader.Read()) {
+                    return false;
+                }
+                if(!sQLiteDataReader.GetString(0).Equals(configValue)) {
+                    return false;
+                }
             }
         }
         return true;
