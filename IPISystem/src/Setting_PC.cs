@@ -38,37 +38,36 @@ public class Setting_PC : IDisposable {
     /// in row order and are not cleared, so a second call adds entries after the first ones.
     /// </summary>
     public void LoadFromDb() {
-        using(SQLiteCommand sQLiteCommand = new SQLiteCommand(this.m_systemdb.GetDB())) {
-            string text;
+        using(SQLiteCommand cmd = new SQLiteCommand(this.m_systemdb.GetDB())) {
+            string value;
             this.m_has_modify = false;
-            string cmdText = "SELECT name,value FROM option;";
-            sQLiteCommand.CommandText = cmdText;
-            SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-            if(!sQLiteDataReader.Read()) {
+            cmd.CommandText = "SELECT name,value FROM option;";
+            SQLiteDataReader reader = cmd.ExecuteReader();
+            if(!reader.Read()) {
                 return;
             }
             do {
-                string name = sQLiteDataReader.GetString(sQLiteDataReader.GetOrdinal("name"));
-                text = sQLiteDataReader.GetString(sQLiteDataReader.GetOrdinal("value"));
+                string name = reader.GetString(reader.GetOrdinal("name"));
+                value = reader.GetString(reader.GetOrdinal("value"));
                 if(name == "Interval") {
                     // Convert.ToInt32 throws FormatException for a stored value that is not a
                     // whole number.
-                    this.m_Interval = Convert.ToInt32(text);
+                    this.m_Interval = Convert.ToInt32(value);
                 }
                 else {
                     if(name == "CollectorCount") {
-                        this.m_CollectorCount = Convert.ToInt32(text);
+                        this.m_CollectorCount = Convert.ToInt32(value);
                     }
                     else {
                         if(this.m_CollectorCount > 0) {
                             int i = 1;
                             do {
                                 if(name == string.Format("ChkEnabled_{0}", i)) {
-                                    this.m_List_Enabled.Add(Convert.ToInt32(text));
+                                    this.m_List_Enabled.Add(Convert.ToInt32(value));
                                 }
                                 else {
                                     if(name == string.Format("TxtCollectorName_{0}", i)) {
-                                        this.m_List_CollectorName.Add(text);
+                                        this.m_List_CollectorName.Add(value);
                                     }
                                 }
                                 i++;
@@ -76,7 +75,7 @@ public class Setting_PC : IDisposable {
                         }
                     }
                 }
-            } while(sQLiteDataReader.Read());
+            } while(reader.Read());
         }
     }
     private void UpdateItem(SQLiteCommand tmpCmd, string name, string value) {
@@ -99,23 +98,23 @@ public class Setting_PC : IDisposable {
             if(!this.ItemHasModify("CollectorCount", string.Format("{0}", this.m_CollectorCount))) {
                 this.UpdateItem(tmpCmd, "CollectorCount", string.Format("{0}", this.m_CollectorCount));
             }
-            int num = 0;
-            // List index num maps to key num + 1, so index 0 writes ChkEnabled_1 and
+            int index = 0;
+            // List index maps to key index + 1, so index 0 writes ChkEnabled_1 and
             // TxtCollectorName_1. The name list is read at the same index, so it must be at least
             // as long as the enabled list or the indexer throws.
             if(this.m_List_Enabled.Count > 0) {
                 do {
-                    string text = string.Format("ChkEnabled_{0}", num + 1);
-                    int configValue = this.m_List_Enabled[num];
-                    if(!this.ItemHasModify(text, string.Format("{0}", configValue))) {
-                        this.UpdateItem(tmpCmd, text, string.Format("{0}", this.m_List_Enabled[num]));
+                    string enabledItem = string.Format("ChkEnabled_{0}", index + 1);
+                    int configValue = this.m_List_Enabled[index];
+                    if(!this.ItemHasModify(enabledItem, string.Format("{0}", configValue))) {
+                        this.UpdateItem(tmpCmd, enabledItem, string.Format("{0}", this.m_List_Enabled[index]));
                     }
-                    string text2 = string.Format("TxtCollectorName_{0}", num + 1);
-                    if(!this.ItemHasModify(text2, this.m_List_CollectorName[num])) {
-                        this.UpdateItem(tmpCmd, text2, this.m_List_CollectorName[num]);
+                    string nameItem = string.Format("TxtCollectorName_{0}", index + 1);
+                    if(!this.ItemHasModify(nameItem, this.m_List_CollectorName[index])) {
+                        this.UpdateItem(tmpCmd, nameItem, this.m_List_CollectorName[index]);
                     }
-                    num++;
-                } while(num < this.m_List_Enabled.Count);
+                    index++;
+                } while(index < this.m_List_Enabled.Count);
             }
             this.m_has_modify = false;
             return true;
@@ -178,12 +177,11 @@ public class Setting_PC : IDisposable {
     }
     public int AddItem(string ItemName, string ItemValue) {
         int lastInsertRowId;
-        using(SQLiteCommand sQLiteCommand = new SQLiteCommand(this.m_systemdb.GetDB())) {
-            string str = "INSERT INTO option(name,value,note) VALUES(@name,@value,'');";
-            sQLiteCommand.CommandText = str;
-            sQLiteCommand.Parameters.AddWithValue("@name", ItemName);
-            sQLiteCommand.Parameters.AddWithValue("@value", ItemValue);
-            sQLiteCommand.ExecuteNonQuery();
+        using(SQLiteCommand cmd = new SQLiteCommand(this.m_systemdb.GetDB())) {
+            cmd.CommandText = "INSERT INTO option(name,value,note) VALUES(@name,@value,'');";
+            cmd.Parameters.AddWithValue("@name", ItemName);
+            cmd.Parameters.AddWithValue("@value", ItemValue);
+            cmd.ExecuteNonQuery();
             // LastInsertRowId is a long, so this cast to int only holds for rowids within int
             // range.
             lastInsertRowId = (int)this.m_systemdb.GetDB().LastInsertRowId;
@@ -208,15 +206,14 @@ public class Setting_PC : IDisposable {
     /// or different text gives false, which SaveToDb treats as needing a write.
     /// </summary>
     private bool ItemHasModify(string itemName, string configValue) {
-        using(SQLiteCommand sQLiteCommand = new SQLiteCommand(this.m_systemdb.GetDB())) {
-            string cmdText = "SELECT value from option where name=@name;";
-            sQLiteCommand.CommandText = cmdText;
-            sQLiteCommand.Parameters.AddWithValue("@name", itemName);
-            using(SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader()) {
-                if(!sQLiteDataReader.Read()) {
+        using(SQLiteCommand cmd = new SQLiteCommand(this.m_systemdb.GetDB())) {
+            cmd.CommandText = "SELECT value from option where name=@name;";
+            cmd.Parameters.AddWithValue("@name", itemName);
+            using(SQLiteDataReader reader = cmd.ExecuteReader()) {
+                if(!reader.Read()) {
                     return false;
                 }
-                if(!sQLiteDataReader.GetString(0).Equals(configValue)) {
+                if(!reader.GetString(0).Equals(configValue)) {
                     return false;
                 }
             }
