@@ -1664,6 +1664,10 @@ namespace IPISystem
             {
                 return;
             }
+            // The listener's threads add and remove clients while this runs, so it works on a copy
+            // taken under the list's lock.
+            lock (ListClientInfor)
+                ListClientInfor = new List<ClientInfor>(ListClientInfor);
             // With no clients left, the view returns to the single placeholder tab built by
             // InitTab_DataShow and InitTab_Graph.
             if (ListClientInfor.Count == 0)
