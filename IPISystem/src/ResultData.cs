@@ -477,12 +477,12 @@ public partial class ResultData : IDisposable
                         // Readings where X, Y and temperature all hold the sentinel values keep
                         // them unconverted. The cumulative steps rely on finding the sentinels
                         // here to skip those readings.
-                        if ((double)X != (double)Convert.ToSingle(88.888) || (double)Y != (double)Convert.ToSingle(88.888) || (double)T != (double)Convert.ToSingle(88))
+                        if (X != Convert.ToSingle(88.888) || Y != Convert.ToSingle(88.888) || T != Convert.ToSingle(88))
                         {
                             // Offset = sin(angle / 180 * Module1.v) * length, done separately for
                             // X and Y. The temperature is left as read.
-                            X = Convert.ToSingle(Math.Sin((double)X / 180.0 * Module1.v) * (double)Length);
-                            Y = Convert.ToSingle(Math.Sin((double)Y / 180.0 * Module1.v) * (double)Length);
+                            X = Convert.ToSingle(Math.Sin(X / 180.0 * Module1.v) * Length);
+                            Y = Convert.ToSingle(Math.Sin(Y / 180.0 * Module1.v) * Length);
                         }
                         sensorData.m_List_Data_X[index2] = X;
                         sensorData.m_List_Data_Y[index2] = Y;
@@ -580,7 +580,7 @@ public partial class ResultData : IDisposable
                             // A sentinel reading adds nothing, and its slot is overwritten with
                             // the running total. Offsets 1.0, sentinel, 2.0 become 1.0, 1.0, 3.0,
                             // so no sentinels remain in m_List_OffsetAll.
-                            if ((double)dataX == (double)Convert.ToSingle(88.888) && (double)dataY == (double)Convert.ToSingle(88.888) && (double)temperature == (double)Convert.ToSingle(88))
+                            if (dataX == Convert.ToSingle(88.888) && dataY == Convert.ToSingle(88.888) && temperature == Convert.ToSingle(88))
                             {
                                 X = X + 0.0f;
                                 Y = Y + 0.0f;
@@ -611,7 +611,7 @@ public partial class ResultData : IDisposable
                             float dataX = sensorData.m_List_Data_X[index2];
                             float dataY = sensorData.m_List_Data_Y[index2];
                             float temperature = sensorData.m_List_Temperature[index2];
-                            if ((double)dataX == (double)Convert.ToSingle(88.888) && (double)dataY == (double)Convert.ToSingle(88.888) && (double)temperature == (double)Convert.ToSingle(88))
+                            if (dataX == Convert.ToSingle(88.888) && dataY == Convert.ToSingle(88.888) && temperature == Convert.ToSingle(88))
                             {
                                 X = X + 0.0f;
                                 Y = Y + 0.0f;
@@ -662,7 +662,7 @@ public partial class ResultData : IDisposable
                             float temperature = sensorData.m_List_Temperature[index2];
                             // Same skip rule as the offset sum. A sentinel slot takes the running
                             // total, and the other slots add to it.
-                            if ((double)dataX == (double)Convert.ToSingle(88.888) && (double)dataY == (double)Convert.ToSingle(88.888) && (double)temperature == (double)Convert.ToSingle(88))
+                            if (dataX == Convert.ToSingle(88.888) && dataY == Convert.ToSingle(88.888) && temperature == Convert.ToSingle(88))
                             {
                                 X = X + 0.0f;
                                 Y = Y + 0.0f;
@@ -693,7 +693,7 @@ public partial class ResultData : IDisposable
                             float dataX = sensorData.m_List_Data_X[index2];
                             float dataY = sensorData.m_List_Data_Y[index2];
                             float temperature = sensorData.m_List_Temperature[index2];
-                            if ((double)dataX == (double)Convert.ToSingle(88.888) && (double)dataY == (double)Convert.ToSingle(88.888) && (double)temperature == (double)Convert.ToSingle(88))
+                            if (dataX == Convert.ToSingle(88.888) && dataY == Convert.ToSingle(88.888) && temperature == Convert.ToSingle(88))
                             {
                                 X = X + 0.0f;
                                 Y = Y + 0.0f;

@@ -205,11 +205,10 @@ namespace IxroLio
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
                         return false;
                     }
-                    uint Index = (uint)TableIndex;
                     //===============================
                     for (int i = 0; i < ArrayColIndex.Length; i++)
                     {
-                        if (ArrayColIndex[i] >= m_Galralix_List_TableInformation[(int)Index].m_ColCount)
+                        if (ArrayColIndex[i] >= m_Galralix_List_TableInformation[TableIndex].m_ColCount)
                         {
                             m_Galralix_LastError = "The ArrayColIndex Is Out Of Range "
                                     + "\r\nParamIndex:2" + string.Format("!\r\nErrorValueIndex:{0}", i);
@@ -221,7 +220,7 @@ namespace IxroLio
                         m_Galralix_LastError = "The Array Length Is Error!" + "\r\nParamIndex:3";
                         return false;
                     }
-                    if (ArrayColIndex.Length > m_Galralix_List_TableInformation[(int)Index].m_ColCount)
+                    if (ArrayColIndex.Length > m_Galralix_List_TableInformation[TableIndex].m_ColCount)
                     {
                         m_Galralix_LastError = "The Array Length Is Error!" + "\r\nParamIndex:2";
                         return false;
@@ -235,7 +234,7 @@ namespace IxroLio
                         //---------------------------
 
                         string SQLStr = string.Format("SELECT * FROM [{0}] ", TableName.Replace("]", "]]"));
-                        SQLStr += GetSQLStr_Condition(m_Galralix_List_TableInformation[(int)Index], ArrayColIndex, ArrayDataStr, IsAddCondition);
+                        SQLStr += GetSQLStr_Condition(m_Galralix_List_TableInformation[TableIndex], ArrayColIndex, ArrayDataStr, IsAddCondition);
                         SqlCommandParam.CommandText = SQLStr;
                         SqlDataReaderParam = SqlCommandParam.ExecuteReader();
                         return true;
@@ -372,11 +371,10 @@ namespace IxroLio
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
                         return false;
                     }
-                    uint Index = (uint)TableIndex;
                     //===============================
                     for (int i = 0; i < ArrayColIndex.Length; i++)
                     {
-                        if (ArrayColIndex[i] >= m_Galralix_List_TableInformation[(int)Index].m_ColCount)
+                        if (ArrayColIndex[i] >= m_Galralix_List_TableInformation[TableIndex].m_ColCount)
                         {
                             m_Galralix_LastError = "The ArrayColIndex Is Out Of Range "
                                     + "\r\nParamIndex:2" + string.Format("!\r\nErrorValueIndex:{0}", i);
@@ -388,7 +386,7 @@ namespace IxroLio
                         m_Galralix_LastError = "The Array Length Is Error!" + "\r\nParamIndex:3";
                         return false;
                     }
-                    if (ArrayColIndex.Length > m_Galralix_List_TableInformation[(int)Index].m_ColCount)
+                    if (ArrayColIndex.Length > m_Galralix_List_TableInformation[TableIndex].m_ColCount)
                     {
                         m_Galralix_LastError = "The Array Length Is Error!" + "\r\nParamIndex:2";
                         return false;
@@ -402,7 +400,7 @@ namespace IxroLio
                         //---------------------------
 
                         string SQLStr = string.Format("SELECT * FROM [{0}] ", TableName.Replace("]", "]]"));
-                        SQLStr += GetSQLStr_Condition(m_Galralix_List_TableInformation[(int)Index], ArrayColIndex, ArrayDataStr, IsAddCondition);
+                        SQLStr += GetSQLStr_Condition(m_Galralix_List_TableInformation[TableIndex], ArrayColIndex, ArrayDataStr, IsAddCondition);
                         SqlCommandParam.CommandText = SQLStr;
                         SqlCommandParam.ExecuteNonQuery();
                         SqlDataAdapter SqlDataAdapterParam = new SqlDataAdapter(SqlCommandParam);
