@@ -266,7 +266,7 @@ namespace IxroLio
                         // Code 1 maps to DATE, 2 to DATETIME, 3 to TEXT and 4 to int. Codes 180 to
                         // 185 map to Numeric(18,n), with the last digit as the scale: 183 gives
                         // Numeric(18,3). Any other code becomes Text.
-                        if (tmpDT == 1)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Date)
                         {
                             // The trailing space keeps "not null" separate from the type, for
                             // example "[A] DATE not null, ".
@@ -278,7 +278,7 @@ namespace IxroLio
                             sCreateTableSql += ", ";
                             continue;
                         }
-                        if (tmpDT == 2)
+                        if (tmpDT == (int)IxroLio_DataType.DT_DateTime)
                         {
                             sCreateTableSql += tmpColName + " DATETIME ";
                             if (ArrayColNullEnabled[i] == false)
@@ -288,7 +288,7 @@ namespace IxroLio
                             sCreateTableSql += ", ";
                             continue;
                         }
-                        if (tmpDT == 3)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Text)
                         {
                             sCreateTableSql += tmpColName + " TEXT ";
                             if (ArrayColNullEnabled[i] == false)
@@ -298,7 +298,7 @@ namespace IxroLio
                             sCreateTableSql += ", ";
                             continue;
                         }
-                        if (tmpDT == 4)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Int)
                         {
                             sCreateTableSql += tmpColName + " int ";
                             if (ArrayColNullEnabled[i] == false)
@@ -308,7 +308,7 @@ namespace IxroLio
                             sCreateTableSql += ", ";
                             continue;
                         }
-                        if (tmpDT == 180)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_0)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,0) ";
                             if (ArrayColNullEnabled[i] == false)
@@ -319,7 +319,7 @@ namespace IxroLio
                             continue;
                         }
 
-                        if (tmpDT == 181)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_1)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,1) ";
                             if (ArrayColNullEnabled[i] == false)
@@ -330,7 +330,7 @@ namespace IxroLio
                             continue;
                         }
 
-                        if (tmpDT == 182)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_2)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,2) ";
                             if (ArrayColNullEnabled[i] == false)
@@ -341,7 +341,7 @@ namespace IxroLio
                             continue;
                         }
 
-                        if (tmpDT == 183)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_3)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,3) ";
                             if (ArrayColNullEnabled[i] == false)
@@ -352,7 +352,7 @@ namespace IxroLio
                             continue;
                         }
 
-                        if (tmpDT == 184)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_4)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,4) ";
                             if (ArrayColNullEnabled[i] == false)
@@ -362,7 +362,7 @@ namespace IxroLio
                             sCreateTableSql += ", ";
                             continue;
                         }
-                        if (tmpDT == 185)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_5)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,5) ";
                             if (ArrayColNullEnabled[i] == false)
@@ -464,58 +464,58 @@ namespace IxroLio
                         // Code 1 maps to DATE, 2 to DATETIME, 3 to TEXT and 4 to int, and 180 to
                         // 185 map to Numeric(18,0) through Numeric(18,5). Anything else becomes
                         // Text.
-                        if (tmpDT == 1)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Date)
                         {
                             sCreateTableSql += tmpColName + " DATE, ";
                             continue;
                         }
-                        if (tmpDT == 2)
+                        if (tmpDT == (int)IxroLio_DataType.DT_DateTime)
                         {
                             sCreateTableSql += tmpColName + " DATETIME, ";
                             continue;
                         }
-                        if (tmpDT == 3)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Text)
                         {
                             sCreateTableSql += tmpColName + " TEXT, ";
                             continue;
                         }
 
-                        if (tmpDT == 4)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Int)
                         {
                             sCreateTableSql += tmpColName + " int, ";
                             continue;
                         }
 
-                        if (tmpDT == 180)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_0)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,0), ";
                             continue;
                         }
 
-                        if (tmpDT == 181)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_1)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,1), ";
                             continue;
                         }
 
-                        if (tmpDT == 182)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_2)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,2), ";
                             continue;
                         }
 
-                        if (tmpDT == 183)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_3)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,3), ";
                             continue;
                         }
 
-                        if (tmpDT == 184)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_4)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,4), ";
                             continue;
                         }
-                        if (tmpDT == 185)
+                        if (tmpDT == (int)IxroLio_DataType.DT_Numeric18_5)
                         {
                             sCreateTableSql += tmpColName + " Numeric(18,5), ";
                             continue;

@@ -484,9 +484,9 @@ namespace IxroLio
                             // stay part of the identifier.
                             String ColName = this.QuoteSqlName(ArrayColName[i]);
                             Int32 ColType = ArrayColType[i];
-                            // The codes 1–4 and 180–185 match the DT_ comments. Any other code
+                            // The codes 1–4 and 180–185 are the IxroLio_DataType values. Any other code
                             // falls through to the Text branch.
-                            if (ColType == 1)//DT_Date = 1;
+                            if (ColType == (int)IxroLio_DataType.DT_Date)
                             {
                                 SqlString += ColName + " DATE ";
                                 // Only a false flag adds "not null". A true flag adds nothing,
@@ -495,63 +495,63 @@ namespace IxroLio
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 2)//DT_DateTime = 2;
+                            else if (ColType == (int)IxroLio_DataType.DT_DateTime)
                             {
                                 SqlString += ColName + " DATETIME ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 3)//DT_Text = 3;
+                            else if (ColType == (int)IxroLio_DataType.DT_Text)
                             {
                                 SqlString += ColName + " TEXT ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 4)//DT_Int = 4;
+                            else if (ColType == (int)IxroLio_DataType.DT_Int)
                             {
                                 SqlString += ColName + " int ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 180)//DT_Numeric18_0 = 180;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_0)
                             {
                                 SqlString += ColName + " Numeric(18,0) ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 181)//DT_Numeric18_1 = 181;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_1)
                             {
                                 SqlString += ColName + " Numeric(18,1) ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 182)//DT_Numeric18_2 = 182;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_2)
                             {
                                 SqlString += ColName + " Numeric(18,2) ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 183)//DT_Numeric18_3 = 183;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_3)
                             {
                                 SqlString += ColName + " Numeric(18,3) ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 184)//DT_Numeric18_4 = 184;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_4)
                             {
                                 SqlString += ColName + " Numeric(18,4) ";
                                 if (!ArrayNullEnabled[i])
                                     SqlString += "not null";
                                 SqlString += ", ";
                             }
-                            else if (ColType == 185)//DT_Numeric18_5 = 185;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_5)
                             {
                                 SqlString += ColName + " Numeric(18,5) ";
                                 if (!ArrayNullEnabled[i])
@@ -647,43 +647,43 @@ namespace IxroLio
                             Int32 ColType = ArrayColType[i];
                             // The same type codes as above are used without any nullability
                             // suffix. Unrecognised codes become Text.
-                            if (ColType == 1)//DT_Date = 1;
+                            if (ColType == (int)IxroLio_DataType.DT_Date)
                             {
                                 SqlString += ColName + " DATE, ";
                             }
-                            else if (ColType == 2)//DT_DateTime = 2;
+                            else if (ColType == (int)IxroLio_DataType.DT_DateTime)
                             {
                                 SqlString += ColName + " DATETIME, ";
                             }
-                            else if (ColType == 3)//DT_Text = 3;
+                            else if (ColType == (int)IxroLio_DataType.DT_Text)
                             {
                                 SqlString += ColName + " TEXT, ";
                             }
-                            else if (ColType == 4)//DT_Int = 4;
+                            else if (ColType == (int)IxroLio_DataType.DT_Int)
                             {
                                 SqlString += ColName + " int, ";
                             }
-                            else if (ColType == 180)//DT_Numeric18_0 = 180;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_0)
                             {
                                 SqlString += ColName + " Numeric(18,0), ";
                             }
-                            else if (ColType == 181)//DT_Numeric18_1 = 181;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_1)
                             {
                                 SqlString += ColName + " Numeric(18,1), ";
                             }
-                            else if (ColType == 182)//DT_Numeric18_2 = 182;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_2)
                             {
                                 SqlString += ColName + " Numeric(18,2), ";
                             }
-                            else if (ColType == 183)//DT_Numeric18_3 = 183;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_3)
                             {
                                 SqlString += ColName + " Numeric(18,3), ";
                             }
-                            else if (ColType == 184)//DT_Numeric18_4 = 184;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_4)
                             {
                                 SqlString += ColName + " Numeric(18,4), ";
                             }
-                            else if (ColType == 185)//DT_Numeric18_5 = 185;
+                            else if (ColType == (int)IxroLio_DataType.DT_Numeric18_5)
                             {
                                 SqlString += ColName + " Numeric(18,5), ";
                             }
