@@ -380,7 +380,7 @@ public partial class ResultData : IDisposable
                     // Lengths move one slot toward the end: the first slot becomes 0 and the old
                     // last length is appended with the new zero row. Lengths a, b, c become 0, a,
                     // b, c, while the IDs gain a trailing 0.
-                    float num = List_SensorData[index1].m_List_Length[List_SensorData[index1].m_List_Length.Count - 1];
+                    float lastLength = List_SensorData[index1].m_List_Length[List_SensorData[index1].m_List_Length.Count - 1];
                     int index2 = List_SensorData[index1].m_List_Length.Count - 1;
                     if (index2 > 0)
                     {
@@ -396,7 +396,7 @@ public partial class ResultData : IDisposable
                     // slot 1 on its last pass.
                     List_SensorData[index1].m_List_Length[0] = Convert.ToSingle(0.0);
                     List_SensorData[index1].m_List_SensorID.Add(0);
-                    List_SensorData[index1].m_List_Length.Add(Convert.ToSingle(num));
+                    List_SensorData[index1].m_List_Length.Add(lastLength);
                     List_SensorData[index1].m_List_Data_X.Add(Convert.ToSingle(0.0));
                     List_SensorData[index1].m_List_Data_Y.Add(Convert.ToSingle(0.0));
                     List_SensorData[index1].m_List_Temperature.Add(Convert.ToSingle(0.0));

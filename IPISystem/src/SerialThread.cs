@@ -378,11 +378,10 @@ public partial class SerialThread : IDisposable {
     /// Joins the arrays in order, e.g. {1,2} and {3} give {1,2,3}. A null argument throws.
     /// </summary>
     public byte[] AddArray(byte[] ArrayParam1, byte[] ArrayParam2) {
-        int num = ArrayParam1.Length;
-        byte[] array = new byte[ArrayParam2.Length + num];
-        Array.Copy(ArrayParam1, 0, array, 0, num);
-        Array.Copy(ArrayParam2, 0, array, ArrayParam1.Length, ArrayParam2.Length);
-        return array;
+        byte[] result = new byte[ArrayParam2.Length + ArrayParam1.Length];
+        Array.Copy(ArrayParam1, 0, result, 0, ArrayParam1.Length);
+        Array.Copy(ArrayParam2, 0, result, ArrayParam1.Length, ArrayParam2.Length);
+        return result;
     }
     /// <summary>
     /// Drops the first LengthParam bytes: 5 bytes with LengthParam 2 leave the last 3. A
@@ -390,15 +389,13 @@ public partial class SerialThread : IDisposable {
     /// throw.
     /// </summary>
     public byte[] SubtractionArrayFromHead(byte[] ArrayParam1, int LengthParam) {
-        int num = ArrayParam1.Length;
         byte[] result;
-        if(num <= LengthParam) {
+        if(ArrayParam1.Length <= LengthParam) {
             result = new byte[0];
         }
         else {
-            byte[] array = new byte[num - LengthParam];
-            Array.Copy(ArrayParam1, LengthParam, array, 0, array.Length);
-            result = array;
+            result = new byte[ArrayParam1.Length - LengthParam];
+            Array.Copy(ArrayParam1, LengthParam, result, 0, result.Length);
         }
         return result;
     }

@@ -83,13 +83,13 @@ public class Setting : System.IDisposable
         m_AlarmDelay = 10;//传感器
 
         m_MailAlarmEnabled = 0;
-        string ss = "Sample@qq.com";
-        m_EmailAddress = ss;//传感器//邮箱
+        string sampleAddress = "Sample@qq.com";
+        m_EmailAddress = sampleAddress;//传感器//邮箱
         m_EmailPassword = "123456";//邮箱
         m_HostName = "smtp.exmail.qq.com";//传感器//邮箱服务器
         m_HostPort = 25;//传感器
         m_SSLEnabled = 0;//传感器-邮箱
-        m_EmailAddress_SendTo = ss;//传感器//邮箱
+        m_EmailAddress_SendTo = sampleAddress;//传感器//邮箱
         m_SaveDataDir = @"D:\MeasureData\IPISystem";
         m_SaveImageDir = @"D:\MeasureData\IPISystemImage";
         m_LanguageIndex = 0;
@@ -1464,10 +1464,10 @@ public class Setting : System.IDisposable
                 return false;//没有这个项目
 
             //////////////////////////////////
-            string ss = reader.GetString(0);
+            string storedValue = reader.GetString(0);
             // A stored value with extra text, such as " 60" or "60.0", is not equal to "60" and is
             // overwritten.
-            if (!ss.Equals(configValue))
+            if (!storedValue.Equals(configValue))
                 return false;
 
             // The stored text equals the current value, so SaveToDb skips this item.
