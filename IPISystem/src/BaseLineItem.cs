@@ -22,14 +22,11 @@ public class BaseLineItem
 	public BaseLineItem()
 	{
 		this.m_ID = 0;
-		DateTime dt = DateTime.Now;
-
-		m_RecordDate = dt;
+		m_RecordDate = DateTime.Now;
 		m_RecordTime = DateTime.Now;
-		string text = "";
 
-		m_CollectorName = text;
-		m_ChannelName = text;
+		m_CollectorName = "";
+		m_ChannelName = "";
 		this.m_TotalCount = 0;
 		this.m_SensorID = 0;
 		this.m_SensorLength = Convert.ToSingle(0);

@@ -149,10 +149,9 @@ namespace IxroLio
         /// </summary>
         public void Reset()
         {
-            // Now is read once so that m_DateTime and m_DateTimeStr always describe the same
-            // instant.
-            DateTime t = DateTime.Now;
-            m_DateTime = t;                             //上报数据的时间
+            // Now is read once, and m_DateTimeStr is made from m_DateTime, so both always describe
+            // the same instant.
+            m_DateTime = DateTime.Now;                  //上报数据的时间
             // This uses a 24-hour clock to the second with no milliseconds. Assigning m_DateTime
             // later does not update this string, so both fields must be set together.
             m_DateTimeStr = m_DateTime.ToString("yyyy-MM-dd HH:mm:ss");   //上报数据的时间

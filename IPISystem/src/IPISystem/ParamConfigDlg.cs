@@ -440,8 +440,7 @@ namespace IPISystem
     {
       this.TxtInterval.Text = String.Format("{0}", DefSetting_PC.GetInterval());
 
-      List<int> ListEnabled = DefSetting_PC.GetList_Enabled();
-      this.m_List_Enabled = ListEnabled;
+      this.m_List_Enabled = DefSetting_PC.GetList_Enabled();
 
       this.m_List_CollectorName = DefSetting_PC.GetList_CollectorName();
 
