@@ -174,6 +174,33 @@ namespace IPISystem.Tests
         }
 
         [Fact]
+        public void NetworkClient_AStrayEndAfterAFrame_IsDropped_AndTheNextFrameShows()
+        {
+            MainFrame frame = ShowFrame();
+            int port = FreePort();
+            Get<TextBox>(frame, "TxtDeviceIP").Text = "127.0.0.1";
+            Get<TextBox>(frame, "TxtDevicePort").Text = port.ToString();
+            Get<Button>(frame, "BtnStartServer_Internet").PerformClick();
+            List<ClientInfor> clients = Get<List<ClientInfor>>(frame, "m_ListClientInfor");
+            using (TcpClient client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, port);
+                Pump(() => clients.Count == 1);
+                byte[] name = Encoding.UTF8.GetBytes("DTU_NAME:U777");
+                client.GetStream().Write(name, 0, name.Length);
+                Pump(() => clients.Count == 1 && clients[0].m_ClientName == "U777");
+                byte[] data = Encoding.UTF8.GetBytes("ZC-INFORMATION,U777,000,P001,2024-05-01,12:00:00,1,1,1.500,0.125,-0.040,25,END\r\nEND\r\n"
+                    + "ZC-INFORMATION,U777,000,P001,2024-05-01,12:00:10,1,1,1.500,0.250,-0.040,25,END");
+                client.GetStream().Write(data, 0, data.Length);
+                DataGridView grid = Get<DataGridView>(Get<List<DataShowControl>>(frame, "m_ListDataShowControl")[0], "Dgv_Data");
+                Pump(() => grid.IsHandleCreated && grid.Rows.Count == 1 && "12:00:10".Equals(((System.Data.DataRowView)grid.Rows[0].DataBoundItem)[1]));
+                Assert.Equal("0.250", ((System.Data.DataRowView)grid.Rows[0].DataBoundItem)[7]);
+            }
+            Get<Button>(frame, "BtnStopServer_Internet").PerformClick();
+            CloseFrame(frame);
+        }
+
+        [Fact]
         public void SerialPort_RefusesAPortThatDoesNotExist()
         {
             MainFrame frame = ShowFrame();
