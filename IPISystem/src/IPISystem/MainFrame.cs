@@ -1438,37 +1438,19 @@ namespace IPISystem
         private void OnEvent_SerialThread_DataRecieved(string PortName, string DataStr, byte[] ArrayData)
         {
             string cachedStr = m_DataStr_Cached_SP + new UTF8Encoding().GetString(ArrayData);
-            int indexHead = cachedStr.IndexOf("ZC-INFORMATION");
-            int indexEnd = cachedStr.IndexOf("END");
-            // With no complete frame yet, everything is kept and the method waits for more data.
-            if (indexHead < 0 || indexEnd < 0)
-            {
-                m_DataStr_Cached_SP = cachedStr;
-                return;
-            }
-
-            // An "END" before the first header is the tail of an earlier frame, so everything
-            // before the header is dropped. For example, "xENDZC-INFORMATION..." keeps
-            // "ZC-INFORMATION...".
-            if (indexHead > indexEnd)
-            {
-                cachedStr = cachedStr.Substring(indexHead);
-                if (cachedStr.IndexOf("END") < 0)
-                {
-                    m_DataStr_Cached_SP = cachedStr;
-                    return;
-                }
-            }
-
             while (cachedStr.Length > 0)
             {
-                indexHead = cachedStr.IndexOf("ZC-INFORMATION");
-                indexEnd = cachedStr.IndexOf("END");
+                int indexHead = cachedStr.IndexOf("ZC-INFORMATION");
+                int indexEnd = cachedStr.IndexOf("END");
+                // With no complete frame yet, everything is kept and the method waits for more data.
                 if (indexHead < 0 || indexEnd < 0)
                 {
                     m_DataStr_Cached_SP = cachedStr;
                     return;
                 }
+                // An "END" before the next header is the tail of an earlier frame or line noise, so
+                // everything before the header is dropped. For example, "xENDZC-INFORMATION..."
+                // keeps "ZC-INFORMATION...".
                 if (indexHead > indexEnd)
                 {
                     cachedStr = cachedStr.Substring(indexHead);
@@ -1604,28 +1586,10 @@ namespace IPISystem
                 // The frame logic matches the serial path, but the partial frame is kept in the
                 // client's own cache so clients cannot mix their data.
                 string cachedStr = m_ListClientInfor[index].m_DataStr_Cached + DataStr;
-                int indexHead = cachedStr.IndexOf("ZC-INFORMATION");
-                int indexEnd = cachedStr.IndexOf("END");
-                if (indexHead < 0 || indexEnd < 0)
-                {
-                    m_ListClientInfor[index].m_DataStr_Cached = cachedStr;
-                    return;
-                }
-
-                if (indexHead > indexEnd)
-                {
-                    cachedStr = cachedStr.Substring(indexHead);
-                    if (cachedStr.IndexOf("END") < 0)
-                    {
-                        m_ListClientInfor[index].m_DataStr_Cached = cachedStr;
-                        return;
-                    }
-                }
-
                 while (cachedStr.Length > 0)
                 {
-                    indexHead = cachedStr.IndexOf("ZC-INFORMATION");
-                    indexEnd = cachedStr.IndexOf("END");
+                    int indexHead = cachedStr.IndexOf("ZC-INFORMATION");
+                    int indexEnd = cachedStr.IndexOf("END");
                     if (indexHead < 0 || indexEnd < 0)
                     {
                         m_ListClientInfor[index].m_DataStr_Cached = cachedStr;
