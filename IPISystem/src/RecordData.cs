@@ -180,10 +180,10 @@ public class RecordData : IDisposable
             sqlstr += string.Format("{0},", item.m_SensorID);
             // Values are rounded when written. Length and temperature keep 1 decimal and angles
             // keep 3, so an angle of 12.3456 is stored as 12.346.
-            sqlstr += string.Format(CultureInfo.InvariantCulture, "{0:F1},", item.m_SensorLength);
-            sqlstr += string.Format(CultureInfo.InvariantCulture, "{0:F3},", item.m_AngleX);
-            sqlstr += string.Format(CultureInfo.InvariantCulture, "{0:F3},", item.m_AngleY);
-            sqlstr += string.Format(CultureInfo.InvariantCulture, "{0:F1},", item.m_Temperature);
+            sqlstr += string.Format(m_CultureInfo, "{0:F1},", item.m_SensorLength);
+            sqlstr += string.Format(m_CultureInfo, "{0:F3},", item.m_AngleX);
+            sqlstr += string.Format(m_CultureInfo, "{0:F3},", item.m_AngleY);
+            sqlstr += string.Format(m_CultureInfo, "{0:F1},", item.m_Temperature);
             sqlstr += "@Remark";
             sqlstr += ");";
 
