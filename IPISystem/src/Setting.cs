@@ -1458,20 +1458,20 @@ public class Setting : System.IDisposable
 
             using (reader = mycommand.ExecuteReader())
             {
-            // No row for this name means "not equal", so SaveToDb issues an UPDATE that changes no
-            // rows.
-            if (!reader.Read())
-                return false;//没有这个项目
+                // No row for this name means "not equal", so SaveToDb issues an UPDATE that changes
+                // no rows.
+                if (!reader.Read())
+                    return false;//没有这个项目
 
-            //////////////////////////////////
-            string storedValue = reader.GetString(0);
-            // A stored value with extra text, such as " 60" or "60.0", is not equal to "60" and is
-            // overwritten.
-            if (!storedValue.Equals(configValue))
-                return false;
+                //////////////////////////////////
+                string storedValue = reader.GetString(0);
+                // A stored value with extra text, such as " 60" or "60.0", is not equal to "60" and
+                // is overwritten.
+                if (!storedValue.Equals(configValue))
+                    return false;
 
-            // The stored text equals the current value, so SaveToDb skips this item.
-            return true;
+                // The stored text equals the current value, so SaveToDb skips this item.
+                return true;
             }
 
         }//end of using
