@@ -173,7 +173,7 @@ namespace IPISystem.Tests
         }
 
         [Fact]
-        public void EditDlg_AfterDeletingRowZero_ShowsTheNextRecord_AndModifyKeepsItsOwnCollectorChannelAndTime()
+        public void EditDlg_AfterDeletingRowZero_ShowsTheNextRecord_AndModifyKeepsItsOwnCollectorChannelTimeAndDefault()
         {
             WriteBaseLineDb(Row("U001", "P001", 1, true, 2.5f), Row("U001", "P001", 3, false, 0.125f));
 
@@ -190,11 +190,13 @@ namespace IPISystem.Tests
                 Assert.Equal(0.125f, float.Parse(dataX.Text));
                 Assert.Equal(3, Get<DateTimePicker>(dlg, "DTP_Time").Value.Minute);
 
-                // Only a sensor value changes: the record is not a duplicate of itself.
+                // Only a sensor value changes: the record is not a duplicate of itself, and the default
+                // that the delete passed to it stays.
                 dataX.Text = "1.750";
                 Button modify = Get<Button>(dlg, "BtnModify");
                 modify.Visible = true;
                 modify.PerformClick();
+                Assert.Equal(new List<string> { "U001/P001/√" }, Rows(list));
                 Assert.Equal("Manual_Modify", list.Items[0].SubItems[4].Text);
                 Get<Button>(dlg, "BtnOK").PerformClick();
             }
@@ -204,7 +206,7 @@ namespace IPISystem.Tests
                 dlg.Dispose();
                 SQLiteConnection.ClearAllPools();
             }
-            Assert.Equal(new List<string> { "U001/P001/0" }, ReadBaseLineDb());
+            Assert.Equal(new List<string> { "U001/P001/1" }, ReadBaseLineDb());
         }
 
         [Fact]

@@ -220,6 +220,9 @@ namespace IPISystem
             int tem_Index = Lvw_BaseLine.SelectedIndices[0];
             BaseLineData tem_BaseLineData = GetBaseLineData();
             tem_BaseLineData.m_Remark = "Manual_Modify";
+            // The replacement keeps the replaced record's default flag, so its pair keeps its default.
+            tem_BaseLineData.m_Data_AsDefault = m_List_BaseLine[tem_Index].m_Data_AsDefault;
+            tem_BaseLineData.m_IsDefault = m_List_BaseLine[tem_Index].m_IsDefault;
             m_List_BaseLine[tem_Index] = tem_BaseLineData;
 
             Lvw_BaseLine.Items[tem_Index].SubItems[0].Text = tem_BaseLineData.m_RecordDate.ToString("yyyy-MM-dd HH:mm");
@@ -424,8 +427,8 @@ namespace IPISystem
             tem_BaseLineData.m_Str_DataX = GetString_FromArrayTextBox(m_ArrayTextBox_DataX, "@Galralix@");
             tem_BaseLineData.m_Str_DataY = GetString_FromArrayTextBox(m_ArrayTextBox_DataY, "@Galralix@");
             tem_BaseLineData.m_Str_Temperature = GetString_FromArrayTextBox(m_ArrayTextBox_Temperature, "@Galralix@");
-            // Records built from the edit fields are never the default. Only OnBtnAsDefault or a
-            // delete can set the flag.
+            // Records built from the edit fields start as not the default. OnBtnAsDefault, a delete
+            // or Modify (which keeps the replaced record's flag) sets it.
             tem_BaseLineData.m_Data_AsDefault = 0;
             tem_BaseLineData.m_IsDefault = false;
             tem_BaseLineData.m_Remark = "";
