@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using IxroLio;
 using Necly_PGSLT;
@@ -88,7 +90,8 @@ namespace IPISystem.Tests
 
             // Several hundred readings recorded into this month's file, queried five times in a row in
             // the dialog opened as the menu opens it (modal): each query, with a second click queued
-            // during it, lists exactly the rows of the filter and leaves no waiting window behind.
+            // during it, lists exactly the rows of the filter and leaves no waiting window behind, nor the
+            // month file open.
             DateTime day = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             Database monthDb = new Database(DataSource.ReportData);
             monthDb.Open(m_Dir, day.ToString("yyyy-MM") + ".db");
@@ -99,6 +102,7 @@ namespace IPISystem.Tests
             monthDb.Close();
 
             List<string> queries = new List<string>();
+            int openHandles = -1;
             Exception failure = null;
             using (RecordQueryDlg dlg = new RecordQueryDlg())
             {
@@ -122,6 +126,7 @@ namespace IPISystem.Tests
                                 + ", " + FormTest.Get<Label>(dlg, "label_RecordCount").Text
                                 + ", waiting windows " + FormTest.OpenForms().Count(form => form.Text == "Please Wait"));
                         }
+                        openHandles = OpenHandles(Path.Combine(m_Dir, day.ToString("yyyy-MM") + ".db"));
                     }
                     catch (Exception ex) { failure = ex; }
                     dlg.Close();
@@ -130,6 +135,21 @@ namespace IPISystem.Tests
             }
             Assert.Null(failure);
             Assert.Equal(Enumerable.Repeat("650 of 650, Record Count : 650, waiting windows 0", 5), queries);
+            Assert.Equal(0, openHandles);
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        // How many of this process's open files (Linux's /proc/self/fd) are the given file.
+        private static int OpenHandles(string file)
+        {
+            byte[] buffer = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int length = readlink(fd, buffer, buffer.Length);
+                return length > 0 && Encoding.UTF8.GetString(buffer, 0, length) == file;
+            });
         }
 
         private static string[] Cells(ListViewItem Item, int First, int Count)

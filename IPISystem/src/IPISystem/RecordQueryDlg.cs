@@ -337,6 +337,7 @@ namespace IPISystem
                     m_DataBase_SQLServer.StopShowWaitingDlg();
                     MessageBox.Show(ex.Message.ToString());
                     InputTotalCount = 0;
+                    tempDatabase.Close();
                     break;
                 }
                 // If the file has no rows in the range, nothing is added and the next month is
@@ -441,6 +442,9 @@ namespace IPISystem
                         InputTotalCount++;
                     } while (reader.Read());
                 }
+                // Each month's reader and file are closed before the next month is opened.
+                reader.Close();
+                tempDatabase.Close();
             }
             m_DataBase_SQLServer.StopShowWaitingDlg();
             this.label_RecordCount.Text = string.Format(m_SystemLanguage.m_RecordQueryDlgLanguage.m_label_RecordCount, InputTotalCount);
